@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Windows tile controller.
+/// </summary>
+public class WindowsTileController : MonoBehaviour {
+
+}
