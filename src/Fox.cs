@@ -10,7 +10,7 @@ public static partial class Sprites {
     public static partial class Fox {
       public static readonly ZIAnimType Anim =
       new ZIAnimType(
-        world: new AnimRef<IAnimationPartType>[12] {
+        parts: new AnimRef<IAnimationPartType>[12] {
           new AnimRef<IAnimationPartType>(Maybe.Nothing,
             new SpriteAnimationType("Ground5Copy") {
               Timeline = "Image;C;1#Position;C;0,27.6,0#Rotation;C;0,0,0#Scale;C;1,1#Opacity;C;1",
@@ -150,12 +150,12 @@ public static partial class Sprites {
             }
           ),
         },
-        variants: new Dictionary<AnimationVariant, TimeRange>(AnimationVariant.Comparer) {
+        timeRanges: new Dictionary<AnimationVariant, TimeRange>(AnimationVariant.Comparer) {
           [AnimationVariant.Default] = new TimeRange(0f, 0.041666668f), 
           [new AnimationVariant("Death")] = new TimeRange(0.041666668f, 1.3333334f), 
           [new AnimationVariant("Idle")] = new TimeRange(0f, 0.041666668f), 
         },
-        baked: new Dictionary<PreRenderedFrame, Scene> {
+        preRenderedFrames: new Dictionary<PreRenderedFrame, Scene> {
           [new PreRenderedFrame(new AnimationVariant("Idle"), FirstOrLast.First)] = Scene.Group(new Scene[] {
             Scene.Space(new Rectangle(-41.78021f, -72.01991f, 80.92f, 117.2699f)),
             Scene.FromTexture(new Texture((Textures.Tex017), new Rectangle(1546f, 396f, 81f, 107f))).Translate(new Vector2(-41.78021f, -61.01991f)),

@@ -7,12 +7,12 @@ public static partial class Sprites
     public static partial class Hyena
     {
       /// <summary>
-      /// Only declared in this file; each slot stays null unless another part of the class assigns
-      /// it.
+      /// The art is missing: Anim, Tiny and TinyDead are blank placeholders; Frames and Animation
+      /// stay null.
       /// </summary>
-      public static readonly ZIAnimType Anim;
-      public static readonly Sprite Tiny;
-      public static readonly Sprite TinyDead;
+      public static readonly ZIAnimType Anim = BlankAnim();
+      public static readonly Sprite Tiny = BlankSprite(32f, 40f);
+      public static readonly Sprite TinyDead = BlankSprite(32f, 40f);
       public static readonly Sprite[] Frames;
       public static readonly IAnimatableType<Sprite> Animation;
     }

@@ -327,14 +327,13 @@ public static partial class Sprites {
 			/// <summary>
 			/// Animation source for ZI animations
 			/// </summary>
-			public static readonly Impeller.ZIAnimType Anim;
+			public static readonly Impeller.ZIAnimType Anim = BlankAnim();
 
 			/// <summary>
-			/// This is static readonly with no initializer, so C# allows it to be assigned only in
-			/// a static constructor of MonitorLizard. If no such assignment runs, it stays null.
+			/// The art is missing: Burrowed and BurrowedTiny are blank placeholders.
 			/// </summary>
-			public static readonly Impeller.Sprite Burrowed;
-			public static readonly Impeller.Sprite BurrowedTiny;
+			public static readonly Impeller.Sprite Burrowed = BlankSprite(75f, 75f);
+			public static readonly Impeller.Sprite BurrowedTiny = BlankSprite(36f, 36f);
 
 			/// <summary>
 			/// Like the Lemming arrays, this must be assigned after Burrowed and BurrowedTiny, or

@@ -324,7 +324,6 @@ public static partial class Sprites
 
 		public static partial class Rabbit
 		{
-			public static readonly ZIAnimType Anim;
 		}
 	}
 }

@@ -130,10 +130,9 @@ public static partial class Sprites
         public static partial class Tapir
         {
             /// <summary>
-            /// Unassigned here, so it stays null unless another part of this partial class sets it.
-            /// Check before use.
+            /// The art is missing: a blank placeholder rig.
             /// </summary>
-            public static readonly ZIAnimType Anim;
+            public static readonly ZIAnimType Anim = BlankAnim();
         }
     }
 }

@@ -35,7 +35,7 @@ public static partial class Sprites {
 				/// Plays the three particle sprites at 24 frames per second, once through, so the
 				/// full run lasts 3/24 = 0.125 s.
 				/// </summary>
-				public static readonly IAnimatableType<Sprite> Animation = new Impeller.KeyFrameAnimationType<Sprite>(frameDuration: 1f/24f, frames: Frames, repeatCount: 1);
+				public static readonly IAnimatableType<Sprite> Animation = new Impeller.KeyFrameAnimationType<Sprite>(frameInterval: 1f/24f, frames: Frames, startAt: 1);
 
 			}
 		}
@@ -52,7 +52,7 @@ public static partial class Sprites {
 		/// short.
 		/// </summary>
 		public static class Tuna {
-			public static readonly ZIAnimType Anim = new ZIAnimType(new AnimRef<IAnimationPartType>[]{new AnimRef<IAnimationPartType>(null, new SpriteAnimationType("Ground5Copy") {
+			public static readonly ZIAnimType Anim = new ZIAnimType(new AnimRef<IAnimationPartType>[]{new AnimRef<IAnimationPartType>(Maybe.Nothing, new SpriteAnimationType("Ground5Copy") {
 				Timeline = @"Image;C;1#Position;C;0,27.6,0#Rotation;C;0,0,0#Scale;C;1,1#Opacity;C;1", 
 				Frames = new Dictionary<int, Scene>(){}
 			}),new AnimRef<IAnimationPartType>(4, new SpriteAnimationType("Anim_B993BAA17A79B4CC_drag (3)") {
@@ -83,7 +83,7 @@ public static partial class Sprites {
 						Scene.FromTexture(Textures.Tex017[1119, 623, 67, 100]).Translate(new Vector2(53f,29f))
 					).MoveOrigin(89.5f, 82f) }
 				}
-			}),new AnimRef<IAnimationPartType>(null, new SpriteAnimationType("empty") {
+			}),new AnimRef<IAnimationPartType>(Maybe.Nothing, new SpriteAnimationType("empty") {
 				Timeline = @"Image;C;1#Position;C;-0.292653561,-5.34352541,0#Rotation;C;0,0,0#Scale;C;1,1#Opacity;C;1", 
 				Frames = new Dictionary<int, Scene>(){
 					{ 1, Scene.Group(

@@ -5,17 +5,17 @@ using Impeller;
 /// Static holder for ready-made animation data. Every member is built once, when its class is first
 /// used, and is never changed afterwards.
 /// </summary>
-public static class Sprites
+public static partial class Sprites
 {
 	/// <summary>
 	/// Groups the animation data for tile characters by creature.
 	/// </summary>
-	public static class Tiles
+	public static partial class Tiles
 	{
 		/// <summary>
 		/// Wolf rig made of separate body parts, plus the sprites for its death particles.
 		/// </summary>
-		public static class Wolf
+		public static partial class Wolf
 		{
 			/// <summary>
 			/// Assigned only in the static constructor below. Everything that reads it sees the
@@ -182,7 +182,7 @@ public static class Sprites
 		/// <summary>
 		/// Zebra rig, plus the tiny sprites used for the zebra's small icons.
 		/// </summary>
-		public static class Zebra
+		public static partial class Zebra
 		{
 			/// <summary>
 			/// Assigned only in the static constructor. The field initializers further down run
@@ -272,7 +272,7 @@ public static class Sprites
 			/// area, so it keeps Tiny's size and sits bottom-aligned. Because of this, swapping
 			/// between the two sprites does not shift the icon.
 			/// </summary>
-			public static readonly Sprite TinyDead = new Sprite(new Texture(Textures.Tex017, new Rectangle(1121f, 1620f, 32f, 39f)), sourceArea: new Rectangle(0f, 0f, 32f, 43f), sourcePosition: new Vector2(0f, 4f));
+			public static readonly Sprite TinyDead = new Sprite(new Texture(Textures.Tex017, new Rectangle(1121f, 1620f, 32f, 39f)), sourceSubRect: new Rectangle(0f, 0f, 32f, 43f), pivot: new Vector2(0f, 4f));
 			/// <summary>
 			/// Listed after Tiny and TinyDead because static initializers run in textual order.
 			/// Index 0 is alive and index 1 is dead.

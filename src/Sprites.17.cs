@@ -1,10 +1,10 @@
 using Impeller;
 
-public static class Sprites
+public static partial class Sprites
 {
-	public static class Tiles
+	public static partial class Tiles
 	{
-		public static class Zebra
+		public static partial class Zebra
 		{
 			public static class DeathParticles
 			{
@@ -31,7 +31,7 @@ public static class Sprites
 		}
 	}
 
-	public static class UI
+	public static partial class UI
 	{
 		//Sprites
 		public static readonly Sprite Hand = new Sprite(new Texture(Textures.Tex016, new Rectangle(1086, 1820, 143, 153)), default(HotspotSet));

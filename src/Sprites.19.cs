@@ -3,9 +3,9 @@ using Impeller;
 /// Static atlas table: every sprite is built once from a fixed pixel rectangle in a shared texture,
 /// so moving art in an atlas means updating these rectangles by hand.
 /// </summary>
-public static class Sprites {
-  public static class UI {
-    public static class OrganismTile {
+public static partial class Sprites {
+  public static partial class UI {
+    public static partial class OrganismTile {
       public static class SimpleButtonPortrait {
         public static readonly Sprite Base=new Sprite(new Texture(Textures.Tex017,new Rectangle(0,1105,123,80)),default(HotspotSet));
         /// <summary>

@@ -4,13 +4,13 @@ public static partial class Sprites {
     public static partial class Tiles {
         public static partial class Caribou {
             /// <summary>
-            /// These readonly statics have no initializers, so they stay null; any reader must
-            /// handle null before drawing or animating.
+            /// The art is missing: Anim, Tiny and TinyDead are blank placeholders; Frames and
+            /// Animation stay null.
             /// </summary>
-            public static readonly ZIAnimType Anim;
+            public static readonly ZIAnimType Anim = BlankAnim();
 
-            public static readonly Sprite Tiny;
-            public static readonly Sprite TinyDead;
+            public static readonly Sprite Tiny = BlankSprite(32f, 40f);
+            public static readonly Sprite TinyDead = BlankSprite(32f, 40f);
             
             public static readonly Sprite[] Frames;
             public static readonly IAnimatableType<Sprite> Animation;

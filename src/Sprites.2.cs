@@ -1,6 +1,6 @@
-public static class Sprites
+public static partial class Sprites
 {
-    public static class Menus
+    public static partial class Menus
     {
         public static class Trophies
         {
@@ -90,7 +90,7 @@ public static class Sprites
             public static readonly Impeller.IAnimatableType<Impeller.Sprite> Animation = new Impeller.KeyFrameAnimationType<Impeller.Sprite>((1f / 24f), Frames, 1);
         }
     }
-    public static class Tiles
+    public static partial class Tiles
     {
         public static class Acorn
         {
@@ -228,9 +228,9 @@ public static class Sprites
                 public static readonly Impeller.IAnimatableType<Impeller.Sprite> Animation = new Impeller.ConstantAnimation<Impeller.Sprite>(Bone);
             }
         }
-        public static class ArcticFox
+        public static partial class ArcticFox
         {
-            public static readonly Impeller.ZIAnimType Anim;
+            public static readonly Impeller.ZIAnimType Anim = BlankAnim();
         }
     }
 }

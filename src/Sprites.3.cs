@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Impeller;
 using static Impeller.AnimatableType;
 using static Impeller.Commands;
 using static Impeller.Vector2;
@@ -117,7 +118,7 @@ public static partial class Sprites {
     }
     
     public static partial class Capybara {
-      public static readonly ZIAnimType Anim;
+      public static readonly ZIAnimType Anim = BlankAnim();
     }
   }
 }

@@ -188,7 +188,6 @@ public static partial class Sprites {
             }
         }
         public static partial class Fox {
-            public static readonly ZIAnimType Anim;
         }
     }
 }

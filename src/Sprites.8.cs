@@ -68,8 +68,8 @@ public static readonly IAnimatableType<Sprite> Animation = new ConstantAnimation
 }}
 public static partial class Lark
 {
-public static readonly ZIAnimType Anim;
-public static readonly Sprite Tiny;
+public static readonly ZIAnimType Anim = BlankAnim();
+public static readonly Sprite Tiny = BlankSprite(32f, 40f);
 public static readonly Sprite[] Frames;
 public static readonly IAnimatableType<Sprite> Animation;
 }}}

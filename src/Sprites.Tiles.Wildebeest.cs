@@ -107,7 +107,7 @@ public static partial class Sprites {
 			/// two frames play within about 0.083 seconds.
 			/// </summary>
 			public static readonly IAnimatableType<Sprite> Animation = new KeyFrameAnimationType<Sprite>(
-				frameTime: 0.04166667f,
+				frameInterval: 0.04166667f,
 				frames: Frames
 			);
 			public static partial class DeathParticles {
@@ -128,7 +128,7 @@ public static partial class Sprites {
 				/// the order Bone, tuft1, tuft2.
 				/// </summary>
 				public static readonly IAnimatableType<Sprite> Animation = new KeyFrameAnimationType<Sprite>(
-					frameTime: 0.04166667f,
+					frameInterval: 0.04166667f,
 					frames: Frames
 				);
 			}

@@ -22,24 +22,24 @@ public static partial class Sprites {
     /// image, so it takes Maybe.Nothing instead of a layer.
     /// </summary>
     public static readonly Impeller.ZIAnimType Bloom = new Impeller.ZIAnimType (new Impeller.AnimRef<Impeller.IAnimationPartType> [] {
-    new Impeller.AnimRef<Impeller.IAnimationPartType> (zi: 4,
-      animationPart: new Impeller.SpriteAnimationType ("Image 237DCA6B"){ 
+    new Impeller.AnimRef<Impeller.IAnimationPartType> (layer: 4,
+      animation: new Impeller.SpriteAnimationType ("Image 237DCA6B"){ 
         Frames = new System.Collections.Generic.Dictionary<int,Impeller.Scene> (  ),
         Timeline = "Image;C;3#Position;C;73.84124,69.12798,0#Rotation;C;0,0,0#Scale;C;1,1#Opacity;C;1"}),
-    new Impeller.AnimRef<Impeller.IAnimationPartType> (zi: 4,
-      animationPart: new Impeller.SpriteAnimationType ("bloom"){ 
+    new Impeller.AnimRef<Impeller.IAnimationPartType> (layer: 4,
+      animation: new Impeller.SpriteAnimationType ("bloom"){ 
         Frames = new System.Collections.Generic.Dictionary<int,Impeller.Scene> { { 1, Impeller.Scene.FromTexture (new Impeller.Texture (Textures.Tex007, new Impeller.Rectangle (0f,964f,785f,819f))).MoveOrigin (392.5f,409.5f) }},
         Timeline = "Image;C;1#Position;C;684.9951,32.99289,0#Rotation;C;0,0,0#Scale;C;1,1#Opacity;T;0:Linear:0;0.458333333333333:Linear:1;1:Linear:0"}),
-    new Impeller.AnimRef<Impeller.IAnimationPartType> (zi: 4,
-      animationPart: new Impeller.SpriteAnimationType ("Bloom Sparkle 1"){ 
+    new Impeller.AnimRef<Impeller.IAnimationPartType> (layer: 4,
+      animation: new Impeller.SpriteAnimationType ("Bloom Sparkle 1"){ 
         Frames = new System.Collections.Generic.Dictionary<int,Impeller.Scene> { { 1, Impeller.Scene.FromTexture (new Impeller.Texture (Textures.Tex016, new Impeller.Rectangle (1431f,635f,564f,532f))).MoveOrigin (282f,266f) }},
         Timeline = "Image;C;1#Position;T;0:Linear:725.4297,26.00004,0:0:0;0.916666666666667:Linear:724.9178,80.7044,0:0:0;0.916666666666667:Linear:723.652,-14.36062,0:0:0#Rotation;C;0,0,0#Scale;C;1,1#Opacity;T;0:Linear:0;0.166666666666667:Linear:0.5;0.333333333333333:Linear:0;0.541666666666667:Linear:0.6966667;0.708333333333333:Linear:0.7;0.708333333333333:Linear:0.2633333;0.916666666666667:Linear:0"}),
-    new Impeller.AnimRef<Impeller.IAnimationPartType> (zi: 4,
-      animationPart: new Impeller.SpriteAnimationType ("Bloom Sparkle 2"){ 
+    new Impeller.AnimRef<Impeller.IAnimationPartType> (layer: 4,
+      animation: new Impeller.SpriteAnimationType ("Bloom Sparkle 2"){ 
         Frames = new System.Collections.Generic.Dictionary<int,Impeller.Scene> { { 1, Impeller.Scene.FromTexture (new Impeller.Texture (Textures.Tex016, new Impeller.Rectangle (892f,635f,535f,550f))).MoveOrigin (267.5f,275f) }},
         Timeline = "Image;C;1#Position;T;0:Linear:711.6795,-80.16648,0:0:0;1:Linear:711.5568,-38.50539,0:0:0#Rotation;C;0,0,0#Scale;C;1,1#Opacity;T;0.125:Linear:0;0.333333333333333:Linear:1;0.541666666666667:Linear:0.2;0.708333333333333:Linear:0.8;0.875:Linear:0"}),
-    new Impeller.AnimRef<Impeller.IAnimationPartType> (zi: Impeller.Maybe.Nothing,
-      animationPart: new Impeller.HotspotAnimationType ("root"){ 
+    new Impeller.AnimRef<Impeller.IAnimationPartType> (layer: Impeller.Maybe.Nothing,
+      animation: new Impeller.HotspotAnimationType ("root"){ 
         Timeline = "Position;C;213.7,413.3395,0#Rotation;C;0,0,0#Scale;C;1,1#Opacity;C;1"})},
     new System.Collections.Generic.Dictionary<Impeller.AnimationVariant,Impeller.TimeRange> (Impeller.AnimationVariant.Comparer){ { Impeller.AnimationVariant.Default, new Impeller.TimeRange (0f,1f) }}, null);
     /// <summary>

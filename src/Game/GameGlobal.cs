@@ -40,7 +40,7 @@ namespace Game
 			}
 		}
 
-		public static Vector2 GetCenterOfSquare(Index2 square)
+		public static Vector2 GetCenterOfSquare(this Index2 square)
 		{
 			return GameGlobal.SquareSize * square + GameGlobal.SquareSize * 0.5f;
 		}

@@ -20,6 +20,11 @@ namespace Game
 			this.Square = square;
 		}
 
+		public Layer(PuzzleLayer layer)
+		{
+			this.SortOrder = (int)layer;
+		}
+
 		public Layer(int sortOrder)
 		{
 			this.SortOrder = sortOrder;

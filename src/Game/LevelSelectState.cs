@@ -365,11 +365,11 @@ namespace Game
                 GameGlobal.OpenMission(this.missionToLaunch.Value);
 
                 var gameState = new PuzzleState(this.missionToLaunch.Value);
-                return ProgramStateCommand.TransitionTo(gameState, new LevelTransition(this, gameState, isEnteringLevel: true));
+                return ProgramStateCommand.TransitionTo(gameState, new LevelTransition(this, gameState, intoMission: true));
             }
             if (this.returnToEcosystemSelect)
             {
-                return ProgramStateCommand.TransitionTo(new EcosystemSelectState(playUnlockAnimation: false, selectedEcosystemOrNull: this.ecosystem), new ExitTransition(Direction.Down, 0.5f));
+                return ProgramStateCommand.TransitionTo(new EcosystemSelectState(useAnimations: false, previousEcosystem: this.ecosystem), new ExitTransition(Direction.Down, 0.5f));
             }
             // The swiper only advances on frames where no transition is issued.
             this.levelSwiper.Update(elapsedTime);

@@ -52,7 +52,7 @@ namespace Game
                 else
                 {
                     // Normal start: ecosystem selection, with the unlock animation allowed.
-                    return ProgramStateCommand.TransitionTo(new EcosystemSelectState(playUnlockAnimation: true, selectedEcosystemOrNull: null));
+                    return ProgramStateCommand.TransitionTo(new EcosystemSelectState(useAnimations: true, previousEcosystem: null));
                 }
             }
             return ProgramStateCommand.Continue();

@@ -236,7 +236,7 @@ namespace Game {
 						// instead of having them all expire on the same turn; advanceSeasons is
 						// false, so seeding never moves the season on.
 						for (var i = puzzle.Random.NextInt(0, 4); i > 0; i--)
-							tile.AdvanceDeathTimer (advanceSeasons: false);
+							tile.AdvanceDeathTimer (deathSpiralIsHappening: false);
 					}
 				},
 				BuildFoodweb = (onClick, isPortrait) => Scene.Group(
@@ -293,7 +293,7 @@ namespace Game {
 						puzzle.SetTile(location, tile);
 
 						for (var i = puzzle.Random.NextInt(0, 4); i > 0; i--)
-							tile.AdvanceDeathTimer (advanceSeasons: false);
+							tile.AdvanceDeathTimer (deathSpiralIsHappening: false);
 					}
 				},
 				BuildFoodweb = (onClick, isPortrait) => Scene.Group(
@@ -348,7 +348,7 @@ namespace Game {
 						puzzle.SetTile(location, tile);
 
 						for (var i = puzzle.Random.NextInt(0, 4); i > 0; i--)
-							tile.AdvanceDeathTimer (advanceSeasons: false);
+							tile.AdvanceDeathTimer (deathSpiralIsHappening: false);
 					}
 				},
 				BuildFoodweb = (onClick, isPortrait) => Scene.Group(

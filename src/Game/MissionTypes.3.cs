@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Impeller;
 using Impeller.Animations;
-using Impeller.Extensions;
+using static Impeller.Extensions;
 
 namespace Game
 {

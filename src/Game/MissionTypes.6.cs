@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Impeller;
-using Sprites;
+using static Sprites;
 
 namespace Game
 {

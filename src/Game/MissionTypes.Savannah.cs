@@ -6,7 +6,7 @@ namespace Game
 {
     public static partial class MissionTypes
     {
-        public static class Savannah
+        public static partial class Savannah
         {
             public static readonly MissionType TheZebra = new MissionType
             {
@@ -578,7 +578,7 @@ namespace Game
                         var turnsAlive = puzzle.Random.NextInt(0, 4);
                         for (int i = 0; i < turnsAlive; ++i)
                         {
-                            tile.AdvanceDeathTimer(overpopulated: false);
+                            tile.AdvanceDeathTimer(deathSpiralIsHappening: false);
                         }
                     }
 

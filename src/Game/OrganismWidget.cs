@@ -20,6 +20,7 @@ namespace Game
         /// Stored here but not read anywhere in this class.
         /// </summary>
         public int challengeState;
+        public static class ChallengeState { public const int Uncompleted = 0, Completed1 = 1, Completed2 = 2; }
 
         private bool isExtinct = false;
         public bool IsExtinct

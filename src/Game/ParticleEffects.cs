@@ -2,7 +2,7 @@ using Impeller;
 
 
 
-using Sprites;
+using static Sprites;
 
 namespace Game
 {

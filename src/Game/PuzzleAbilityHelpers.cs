@@ -8,6 +8,7 @@ namespace Game
 	{
 		None,
 		All,
+		One,
 	}
 
 	public enum MatchAnimation
@@ -19,6 +20,7 @@ namespace Game
 	public enum MatchBehavior
 	{
 		Reproduces,
+		Default = Reproduces,
 		MovesAlongChain,
 		MatchesOnce,
 		MatchesOnceThenMigrates,

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Impeller;
-using Color = Impeller.Color;
-using Math = Impeller.Math;
-using Point = Impeller.Point;
 
 namespace Game
 {

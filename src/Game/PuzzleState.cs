@@ -19,7 +19,7 @@ namespace Game
         public const double FlashSpeed = 0.75;
         private readonly Dictionary<PuzzleTileType, OrganismWidget> organismWidgets = new Dictionary<PuzzleTileType, OrganismWidget>();
         private readonly MissionType mission;
-        private readonly ZIAnim bloomAnimation = Game.Sprites.Backgrounds.Bloom.Create(null);
+        private readonly ZIAnim bloomAnimation = Sprites.Backgrounds.Bloom.Create(null);
         private readonly MainScoreWidget scoreWidget;
         private readonly PuzzleGridWidget puzzleGridWidget;
         private readonly PuzzleGraph graphData;
@@ -498,7 +498,7 @@ namespace Game
 
             IPuzzle s = this;
             s.PlayBloomAnimation();
-            Game.Sounds.Bloom.Play(default(Vector3));
+            Sounds.Bloom.Play(default(Vector3));
             int existingCountOnBoard = s.GridSquares.Where(locationAndTile => locationAndTile.Item2.HasValue)
                 .Where(locationAndTile => locationAndTile.Item2.Value.Type == this.mission.BaseFoodType.Value)
                 .Count();
@@ -521,7 +521,7 @@ namespace Game
 
             IPuzzle s = this;
             s.PlayBloomAnimation();
-            Game.Sounds.Bloom.Play(default(Vector3));
+            Sounds.Bloom.Play(default(Vector3));
             int existingCountOnBoard = s.GridSquares.Where(locationAndTile => locationAndTile.Item2.HasValue)
                 .Where(locationAndTile => locationAndTile.Item2.Value.Type == this.mission.WinterBaseFoodType.Value)
                 .Count();
@@ -924,19 +924,19 @@ namespace Game
             switch (L.CurrentLanguage)
             {
                 case LocalizationLanguage.English:
-                    exitButton = new TouchButtonWidget(Game.Sprites.UI.BackButton.Base, Game.Sprites.UI.BackButton.ExitUp,
-                        Game.Sprites.UI.BackButton.ExitDown, Game.Sprites.UI.BackButton.ExitUp,
-                        Game.Sprites.UI.BackButton.ExitDown, () => { this.transitionToPauseScreen = true; }).Scene;
+                    exitButton = new TouchButtonWidget(Sprites.UI.BackButton.Base, Sprites.UI.BackButton.ExitUp,
+                        Sprites.UI.BackButton.ExitDown, Sprites.UI.BackButton.ExitUp,
+                        Sprites.UI.BackButton.ExitDown, () => { this.transitionToPauseScreen = true; }).Scene;
                     break;
                 case LocalizationLanguage.Spanish:
-                    exitButton = new TouchButtonWidget(Game.Sprites.UI.BackButton.Base, Game.Sprites.UI.BackButton.ExitUp_Spanish,
-                        Game.Sprites.UI.BackButton.ExitDown_Spanish, Game.Sprites.UI.BackButton.ExitUp_Spanish,
-                        Game.Sprites.UI.BackButton.ExitDown_Spanish, () => { this.transitionToPauseScreen = true; }).Scene;
+                    exitButton = new TouchButtonWidget(Sprites.UI.BackButton.Base, Sprites.UI.BackButton.ExitUp_Spanish,
+                        Sprites.UI.BackButton.ExitDown_Spanish, Sprites.UI.BackButton.ExitUp_Spanish,
+                        Sprites.UI.BackButton.ExitDown_Spanish, () => { this.transitionToPauseScreen = true; }).Scene;
                     break;
                 case LocalizationLanguage.Hindi:
-                    exitButton = new TouchButtonWidget(Game.Sprites.UI.BackButton.Base, Game.Sprites.UI.BackButton.ExitUp_Hindi,
-                        Game.Sprites.UI.BackButton.ExitDown_Hindi, Game.Sprites.UI.BackButton.ExitUp_Hindi,
-                        Game.Sprites.UI.BackButton.ExitDown_Hindi, () => { this.transitionToPauseScreen = true; }).Scene;
+                    exitButton = new TouchButtonWidget(Sprites.UI.BackButton.Base, Sprites.UI.BackButton.ExitUp_Hindi,
+                        Sprites.UI.BackButton.ExitDown_Hindi, Sprites.UI.BackButton.ExitUp_Hindi,
+                        Sprites.UI.BackButton.ExitDown_Hindi, () => { this.transitionToPauseScreen = true; }).Scene;
                     break;
                 default:
                     // Only English, Spanish and Hindi have exit button art. Any other language
@@ -1072,19 +1072,19 @@ namespace Game
             switch (L.CurrentLanguage)
             {
                 case LocalizationLanguage.English:
-                    exitButton = new TouchButtonWidget(Game.Sprites.UI.BackButton.Base, Game.Sprites.UI.BackButton.ExitUp,
-                        Game.Sprites.UI.BackButton.ExitDown, Game.Sprites.UI.BackButton.ExitUp,
-                        Game.Sprites.UI.BackButton.ExitDown, () => { this.transitionToPauseScreen = true; }).Scene;
+                    exitButton = new TouchButtonWidget(Sprites.UI.BackButton.Base, Sprites.UI.BackButton.ExitUp,
+                        Sprites.UI.BackButton.ExitDown, Sprites.UI.BackButton.ExitUp,
+                        Sprites.UI.BackButton.ExitDown, () => { this.transitionToPauseScreen = true; }).Scene;
                     break;
                 case LocalizationLanguage.Spanish:
-                    exitButton = new TouchButtonWidget(Game.Sprites.UI.BackButton.Base, Game.Sprites.UI.BackButton.ExitUp_Spanish,
-                        Game.Sprites.UI.BackButton.ExitDown_Spanish, Game.Sprites.UI.BackButton.ExitUp_Spanish,
-                        Game.Sprites.UI.BackButton.ExitDown_Spanish, () => { this.transitionToPauseScreen = true; }).Scene;
+                    exitButton = new TouchButtonWidget(Sprites.UI.BackButton.Base, Sprites.UI.BackButton.ExitUp_Spanish,
+                        Sprites.UI.BackButton.ExitDown_Spanish, Sprites.UI.BackButton.ExitUp_Spanish,
+                        Sprites.UI.BackButton.ExitDown_Spanish, () => { this.transitionToPauseScreen = true; }).Scene;
                     break;
                 case LocalizationLanguage.Hindi:
-                    exitButton = new TouchButtonWidget(Game.Sprites.UI.BackButton.Base, Game.Sprites.UI.BackButton.ExitUp_Hindi,
-                        Game.Sprites.UI.BackButton.ExitDown_Hindi, Game.Sprites.UI.BackButton.ExitUp_Hindi,
-                        Game.Sprites.UI.BackButton.ExitDown_Hindi, () => { this.transitionToPauseScreen = true; }).Scene;
+                    exitButton = new TouchButtonWidget(Sprites.UI.BackButton.Base, Sprites.UI.BackButton.ExitUp_Hindi,
+                        Sprites.UI.BackButton.ExitDown_Hindi, Sprites.UI.BackButton.ExitUp_Hindi,
+                        Sprites.UI.BackButton.ExitDown_Hindi, () => { this.transitionToPauseScreen = true; }).Scene;
                     break;
                 default:
                     throw new Exception("Unknown language.");

@@ -233,6 +233,9 @@ namespace Game {
 
     public int MatchesBeforeNextReproduction;
 
+    // Read only by the unused Savannah predicates in MissionTypes.8.cs; nothing sets it.
+    public int BombPower;
+
     /// <summary>
     /// Decides whether matcher may eat this tile while lastMatched is the tile most recently added
     /// to the chain. A tile tagged with a tutorial id can only be matched by a matcher carrying the

@@ -227,7 +227,7 @@ namespace Game {
         /// With renderIcon false, the button still takes the icon's bounds as empty space, so it
         /// can be clicked but draws nothing.
         /// </summary>
-        public static Scene FoodwebButton(System.Action<PuzzleTileType> onClick, PuzzleTileType organism, float x, float y, bool renderIcon, bool isPortrait) {
+        public static Scene FoodwebButton(System.Action<PuzzleTileType> onClick, PuzzleTileType organism, float x, float y, bool renderIcon = false, bool isPortrait = false) {
             var scene = renderIcon
                 ? organism.SceneFoodweb
                 : Scene.Space(organism.SceneFoodweb.Bounds);

@@ -39,14 +39,14 @@ namespace Game
 			this.Scene = Scene.Dynamic(() => Scene.Group(this.GetAllScenes()));
 		}
 
-		public TouchButtonWidget(Scene background,
-			Scene releasedDisabled, Scene pressedDisabled,
-			Scene released, Scene pressed, Action onClick)
-			:this(released, pressed, onClick)
+		public TouchButtonWidget(Scene backGround,
+			Scene normal, Scene highlighted,
+			Scene pressedDown, Scene pressedUp, Action onTouchTap)
+			:this(pressedDown, pressedUp, onTouchTap)
 		{
-			this.backgroundScene = background;
-			this.releasedDisabled = releasedDisabled;
-			this.pressedDisabled = pressedDisabled;
+			this.backgroundScene = backGround;
+			this.releasedDisabled = normal;
+			this.pressedDisabled = highlighted;
 		}
 
 		public bool IsPressed

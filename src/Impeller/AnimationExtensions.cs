@@ -23,6 +23,11 @@ namespace Impeller
 			return new ConstantAnimation<Sprite>(sprite);
 		}
 
+		public static IAnimatable<Scene> AsAnimatable(this Scene scene)
+		{
+			return new ConstantAnimation<Scene>(scene);
+		}
+
 		public static IAnimatableType<Sprite> AsAnimatableType(this Sprite sprite)
 		{
 			return new ConstantAnimation<Sprite>(sprite);

@@ -32,6 +32,8 @@ namespace Impeller
 		{
 			this.name = name;
 		}
+
+		public static AnimationVariant Named(string name) { return new AnimationVariant(name); }
 		
 		/// <summary>
 		/// Gets the name of the variant.

@@ -13,6 +13,9 @@ namespace Impeller
         /// <summary>Creates a Maybe with the specified value.</summary>
         public static Maybe<T> Just<T>(T value) { return Maybe<T>.Just(value); }
 
+        /// <summary>Another name for Just.</summary>
+        public static Maybe<T> Of<T>(T value) { return Maybe<T>.Just(value); }
+
         /// <summary>
         /// Exactly one of the two actions runs.
         /// </summary>
@@ -88,6 +91,9 @@ namespace Impeller
         /// <summary>Creates a Maybe with the specified value.</summary>
         public static Maybe<T> Just(T value) { return new Maybe<T>(true, value); }
 
+        /// <summary>Another name for Just.</summary>
+        public static Maybe<T> Some(T value) { return Just(value); }
+
 
         /// <summary>
         /// Any T, including null, becomes Just. A null value still has HasValue true.
@@ -154,6 +160,9 @@ namespace Impeller
             // defaultValue is evaluated by the caller even when a value exists.
             return this.HasValue ? function(this.Value) : defaultValue;
         }
+
+        /// <summary>Gives the value (default(T) when empty) and returns HasValue.</summary>
+        public bool WithSome(out T value) { value = this.value; return this.HasValue; }
 
         public void Act(Action<T> action)
         {

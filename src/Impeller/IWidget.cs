@@ -1,0 +1,10 @@
+namespace Impeller
+{
+	/// <summary>
+	/// Something shown by a scene that stays current as the widget changes (usually a Dynamic one).
+	/// </summary>
+	public interface IWidget
+	{
+		Scene Scene { get; }
+	}
+}
