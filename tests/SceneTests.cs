@@ -54,11 +54,8 @@ public class SceneTests
 
 	static Font TinyFont()
 	{
-		lock (typeof(SceneTests))
-		{
-			if (!(Global.Platform is TinyFontPlatform))
-				Global.Platform = new TinyFontPlatform(Global.Platform);
-		}
+		if (!(Global.Platform is TinyFontPlatform))
+			Global.Platform = new TinyFontPlatform(Global.Platform);
 		return new Font(GLTexture.FromTexFile(new Index2(64, 64), true, "Tests/Font.tex", false, false).Cut(0, 0, 64, 20), TinyFontPath);
 	}
 

@@ -11,11 +11,11 @@ namespace Impeller
 		/// </summary>
 		public static readonly ParticleEmitter Null = new ParticleEmitter(new ParticleType(), 0, Vector2.Zero, 0, 0);
 
-		public readonly ParticleType Type;
-		public readonly float Rate;
-		public readonly Vector2 Position;
-		public readonly int LayerSortOrder;
-		public readonly int Count;
+		internal readonly ParticleType Type;
+		internal readonly float Rate;
+		internal readonly Vector2 Position;
+		internal readonly int LayerSortOrder;
+		internal readonly int Count;
 
 		public ParticleEmitter(ParticleType type, float rate, Vector2 position, int layerSortOrder, int count = 30)
 		{
