@@ -233,7 +233,7 @@ namespace Game {
 
 						// NextInt(0, 4) gives 0 to 3 steps, assuming an exclusive upper bound.
 						// Aging each tile by a random amount staggers when the starting tiles die,
-						// instead of having them all expire on the same turn; advanceSeasons is
+						// instead of having them all expire on the same turn; deathSpiralIsHappening is
 						// false, so seeding never moves the season on.
 						for (var i = puzzle.Random.NextInt(0, 4); i > 0; i--)
 							tile.AdvanceDeathTimer (deathSpiralIsHappening: false);

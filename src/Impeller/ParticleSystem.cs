@@ -6,7 +6,7 @@ namespace Impeller
 {
 	/// <summary>
 	/// Runs particle bursts: emitters release particles as time passes, and particles move, spin,
-	/// slow down, fade and expire per their type.
+	/// slow down and expire per their type.
 	/// </summary>
 	public sealed class ParticleSystem
 	{
@@ -103,8 +103,7 @@ namespace Impeller
 				return Sprite.Scene.Center()
 					.Scale(Scale)
 					.Rotate(Angle)
-					.Translate(Position)
-					.WithAlpha(1 - Age / Type.Lifetime);
+					.Translate(Position);
 			}
 		}
 	}
