@@ -29,10 +29,10 @@ public static class GameDriver
 	}
 
 	/// <summary>
-	/// Starts a new run on a screen of the given size with the given completed levels, and waits
-	/// through the splash to the ecosystem menu.
+	/// Starts a new run on a screen of the given size with the given completed levels (or, with
+	/// keepSave, the save the last run left), and waits through the splash to the ecosystem menu.
 	/// </summary>
-	public static void Start(string completedLevels = "", bool portrait = false, bool debug = false, string dpi = "0", int width = 0, int height = 0)
+	public static void Start(string completedLevels = "", bool portrait = false, bool debug = false, string dpi = "0", int width = 0, int height = 0, bool keepSave = false)
 	{
 		EngineHost.Reset();
 		// A new app run: the loader's once-per-run guard starts unset.
@@ -40,8 +40,17 @@ public static class GameDriver
 		Log.Clear();
 		Application.logMessageReceived += (message, stack, type) => Log.Add(message);
 		if (Global.Platform == null)
+		{
+			// The game's save path is fixed from the platform's folder at its first use: make it this run's folder.
+			EngineHost.SetPersistentDataPath(SaveFolder);
 			Global.Platform = new UnityPlatform();
-		File.WriteAllText(SavePath, completedLevels + "\n");
+		}
+		Directory.CreateDirectory(Path.GetDirectoryName(SavePath));
+		// A new run knows only the progress it loads from the save.
+		typeof(PersistenceManager).GetField("saveFile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new PersistenceManager.SaveFile());
+		typeof(MusicManager).GetField("themeMusicPlaying", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+		if (!keepSave)
+			File.WriteAllText(SavePath, completedLevels + "\n");
 		L.CurrentLanguage = LocalizationLanguage.English;
 		Host.Program.Start(width > 0 ? width : portrait ? 540 : 1280, height > 0 ? height : portrait ? 960 : 752, dpi, SaveFolder, debug);
 		Run("wait 8");

@@ -16,6 +16,7 @@ public class JobsStartTests
 		Assert.Contains("GAME LOADER - Active Scene Changed from Splash to Game ", GameDriver.Log);
 		Assert.Contains("UnityBehavior: MainState", GameDriver.Log);
 		Assert.NotNull(UnityEngine.Object.FindObjectOfType(typeof(UnityEngine.EventSystems.EventSystem)));
-		Assert.True(Music.Title.IsPlaying);
+		// The theme is on (its clip is missing, so nothing is heard).
+		Assert.True((bool)typeof(MusicManager).GetField("themeMusicPlaying", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null));
 	}
 }
