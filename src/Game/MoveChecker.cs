@@ -65,9 +65,9 @@ namespace Game
 		{
 			var tiles = puzzle.Tiles.ToArray();
 			// Sorting by HintPriority makes the returned square the highest-priority starter
-			// rather than the first one found in dictionary order. Subtracting the two priorities
-			// is fine while they stay small ints.
-			Array.Sort(tiles, (left, right) => left.Value.Type.HintPriority - right.Value.Type.HintPriority);
+			// rather than the first one found in dictionary order. CompareTo, not subtraction: the
+			// default priority is int.MaxValue, and int.MaxValue - (-1) overflows.
+			Array.Sort(tiles, (left, right) => left.Value.Type.HintPriority.CompareTo(right.Value.Type.HintPriority));
 
 			// Check each tile in the grid for available matches.
 			foreach (var kvp in tiles) {
