@@ -86,7 +86,6 @@ namespace Game
 
 			public float Volume
 			{
-				get { return source.volume; }
 				set { source.volume = value; }
 			}
 

@@ -19,17 +19,12 @@ namespace Game
 		public Scene Foreground;
 		public Scene PortraitForeground;
 
-		private Sprite[] secondaryGroundSprites;
 		private Scene secondaryBackground;
 
 		/// <summary>
-		/// The winter ground; reads as GroundSprites when the ecosystem has none.
+		/// The winter ground, or null when the ecosystem has none.
 		/// </summary>
-		public Sprite[] SecondaryGroundSprites
-		{
-			get { return secondaryGroundSprites ?? GroundSprites; }
-			set { secondaryGroundSprites = value; }
-		}
+		public Sprite[] SecondaryGroundSprites;
 
 		/// <summary>
 		/// The winter background; reads as Background when the ecosystem has none.
@@ -80,10 +75,10 @@ namespace Game
 			// scene builds.
 			var hash = (uint)(square.I * 73856093 ^ square.J * 19349663);
 			Scene primary = GroundSprites[hash % (uint)GroundSprites.Length];
-			if (secondaryGroundSprites == null || transitionProgress <= 0)
+			if (SecondaryGroundSprites == null || transitionProgress <= 0)
 				return primary;
 
-			Scene secondary = secondaryGroundSprites[hash % (uint)secondaryGroundSprites.Length];
+			Scene secondary = SecondaryGroundSprites[hash % (uint)SecondaryGroundSprites.Length];
 			if (transitionProgress >= 1)
 				return secondary;
 

@@ -1,19 +1,9 @@
+// Only here so the namespace exists for MissionTypes.8.cs's using directive.
 namespace Game.Mission
 {
-	/// <summary>
-	/// Only here so the namespace exists for MissionTypes.8.cs's using directive.
-	/// </summary>
-	internal static class NamespacePlaceholder
-	{
-	}
 }
 
+// Only here so the namespace exists for MissionTypes.8.cs's using directive.
 namespace Uniblack
 {
-	/// <summary>
-	/// Only here so the namespace exists for MissionTypes.8.cs's using directive.
-	/// </summary>
-	internal static class NamespacePlaceholder
-	{
-	}
 }

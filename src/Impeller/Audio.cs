@@ -12,7 +12,7 @@ namespace Impeller
 
 	public interface IMusicHandle
 	{
-		float Volume { get; set; }
+		float Volume { set; }
 		bool IsPlaying { get; }
 		void Play();
 		void Stop();

@@ -88,10 +88,5 @@ namespace Impeller
 		{
 			return !left.Equals(right);
 		}
-
-		public override string ToString()
-		{
-			return string.Format("({0}, {1}, {2}, {3})", R, G, B, A);
-		}
 	}
 }

@@ -1,27 +1,18 @@
 namespace Impeller
 {
 	/// <summary>
-	/// A texture atlas. The art is not shipped, so an atlas is a blank placeholder of its size.
+	/// A texture atlas. The art is not shipped, so an atlas is a blank placeholder.
 	/// </summary>
 	public sealed class GLTexture
 	{
-		public Index2 Size { get; private set; }
-		public string Path { get; private set; }
-
-		private GLTexture(Index2 size, string path)
-		{
-			Size = size;
-			Path = path;
-		}
-
 		/// <summary>
-		/// A blank atlas of the given size for the .tex file at path; the file is not read. The
-		/// meaning of the three flags is unknown (fonts pass true, false, false and sprites
-		/// false, true, false), so they are ignored.
+		/// A blank atlas for the .tex file at path; the file is not read. The meaning of the three
+		/// flags is unknown (fonts pass true, false, false and sprites false, true, false), so they
+		/// are ignored.
 		/// </summary>
 		public static GLTexture FromTexFile(Index2 size, bool flag1, string path, bool flag2, bool flag3)
 		{
-			return new GLTexture(size, path);
+			return new GLTexture();
 		}
 
 		/// <summary>

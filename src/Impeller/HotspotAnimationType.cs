@@ -5,33 +5,23 @@ namespace Impeller
 	/// </summary>
 	public class HotspotAnimationType : IAnimationPartType
 	{
-		private string timeline;
 		private PartTimeline tracks = PartTimeline.Parse("");
 
 		public HotspotAnimationType(string name)
 		{
-			this.Name = name;
 		}
 
 		public HotspotAnimationType(string name, string timeline)
 		{
-			this.Name = name;
 			this.Timeline = timeline;
 		}
-
-		public string Name { get; private set; }
 
 		/// <summary>
 		/// The timeline string; it is parsed when set.
 		/// </summary>
 		public string Timeline
 		{
-			get { return timeline; }
-			set
-			{
-				timeline = value;
-				tracks = PartTimeline.Parse(value);
-			}
+			set { tracks = PartTimeline.Parse(value); }
 		}
 
 		public PartPose GetPoseAt(float time)

@@ -9,12 +9,10 @@ namespace Impeller
 	public class HotspotTransform : IAnimatable<Sprite>
 	{
 		private readonly IAnimatable<Sprite> animation;
-		private readonly HotspotID hotspot;
 
 		public HotspotTransform(IAnimatable<Sprite> animation, HotspotID hotspot)
 		{
 			this.animation = animation;
-			this.hotspot = hotspot;
 		}
 
 		public AnimationStatus GetStatus(float time)

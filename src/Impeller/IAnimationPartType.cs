@@ -6,8 +6,6 @@ namespace Impeller
 	/// </summary>
 	public interface IAnimationPartType
 	{
-		string Name { get; }
-
 		/// <summary>
 		/// The part's local pose at a time on the rig's shared timeline.
 		/// </summary>

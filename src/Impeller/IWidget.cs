@@ -5,6 +5,5 @@ namespace Impeller
 	/// </summary>
 	public interface IWidget
 	{
-		Scene Scene { get; }
 	}
 }

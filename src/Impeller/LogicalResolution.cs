@@ -48,10 +48,5 @@ namespace Impeller
 		{
 			return !left.Equals(right);
 		}
-
-		public override string ToString()
-		{
-			return string.Format("{0}x{1}{2}", Size.I, Size.J, IsPortrait ? " portrait" : "");
-		}
 	}
 }

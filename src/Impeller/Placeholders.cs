@@ -12,28 +12,16 @@ namespace Impeller
 
 namespace Impeller.Content
 {
-	internal static class Placeholder
-	{
-	}
 }
 
 namespace Impeller.Accessibility
 {
-	internal static class Placeholder
-	{
-	}
 }
 
 namespace Impeller.Math3D
 {
-	internal static class Placeholder
-	{
-	}
 }
 
 namespace Impeller.Animations
 {
-	internal static class Placeholder
-	{
-	}
 }

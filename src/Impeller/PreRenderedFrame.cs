@@ -29,11 +29,6 @@ namespace Impeller
 			return other.Variant == this.Variant && other.Which == this.Which;
 		}
 
-		public override bool Equals(object obj)
-		{
-			return (obj is PreRenderedFrame) && this.Equals((PreRenderedFrame)obj);
-		}
-
 		public override int GetHashCode()
 		{
 			return this.Variant.GetHashCode() * 2 + (int)this.Which;

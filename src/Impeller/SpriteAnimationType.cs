@@ -7,23 +7,18 @@ namespace Impeller
 	/// </summary>
 	public class SpriteAnimationType : IAnimationPartType
 	{
-		private string timeline;
 		private PartTimeline tracks = PartTimeline.Parse("");
 
 		public SpriteAnimationType(string name)
 		{
-			this.Name = name;
 			this.Frames = new Dictionary<int, Scene>();
 		}
 
 		public SpriteAnimationType(string name, Dictionary<int, Scene> frames, string timeline)
 		{
-			this.Name = name;
 			this.Frames = frames;
 			this.Timeline = timeline;
 		}
-
-		public string Name { get; private set; }
 
 		public Dictionary<int, Scene> Frames { get; set; }
 
@@ -32,12 +27,7 @@ namespace Impeller
 		/// </summary>
 		public string Timeline
 		{
-			get { return timeline; }
-			set
-			{
-				timeline = value;
-				tracks = PartTimeline.Parse(value);
-			}
+			set { tracks = PartTimeline.Parse(value); }
 		}
 
 		public PartPose GetPoseAt(float time)

@@ -82,10 +82,5 @@ namespace Impeller
 		{
 			return Transform(target.Scene).AsSprite();
 		}
-
-		public override string ToString()
-		{
-			return string.Format("[{0}, {1}, {2}, {3}]", Position, Rotation, Scale, Alpha);
-		}
 	}
 }

@@ -3,7 +3,6 @@ namespace Impeller
 	/// <summary>
 	/// A row of a Matrix4, or four packed values such as left, top, right, bottom.
 	/// </summary>
-	[System.Diagnostics.DebuggerDisplay("({X}, {Y}, {Z}, {W})")]
 	public struct Vector4
 	{
 		public float X;
@@ -19,9 +18,6 @@ namespace Impeller
 			W = w;
 		}
 
-		/// <summary>
-		/// W is 0, so a widened matrix row carries no translation or projection.
-		/// </summary>
 		public Vector4(Vector3 value)
 		{
 			X = value.X;

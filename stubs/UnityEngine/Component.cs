@@ -9,15 +9,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
-
-		/// <summary>
-		/// A component shares its GameObject's name.
-		/// </summary>
-		public override string name
-		{
-			get { return gameObject.name; }
-			set { gameObject.name = value; }
-		}
 	}
 
 	public class Behaviour : Component

@@ -10,7 +10,7 @@ namespace UnityEngine
 	{
 		internal bool destroyed;
 
-		public virtual string name { get; set; }
+		public string name { get; set; }
 
 		public static bool operator ==(Object left, Object right)
 		{
@@ -26,11 +26,6 @@ namespace UnityEngine
 		public static bool operator !=(Object left, Object right)
 		{
 			return !(left == right);
-		}
-
-		public static implicit operator bool(Object exists)
-		{
-			return exists != null;
 		}
 
 		public override bool Equals(object other)

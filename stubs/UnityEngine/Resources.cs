@@ -9,7 +9,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class Resources
 	{
-		static readonly string[] TextExtensions = { "", ".txt", ".csv", ".json", ".xml", ".fnt", ".bytes" };
+		static readonly string[] TextExtensions = { "", ".csv", ".fnt" };
 
 		/// <summary>
 		/// Null when nothing is found under the path.
