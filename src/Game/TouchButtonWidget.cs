@@ -8,7 +8,7 @@ namespace Game
 	/// A two-state button drawn as a dynamic scene; its touch handlers flip the pressed state and
 	/// play sounds, and a click fires only on release inside the hit region.
 	/// </summary>
-	public sealed class TouchButtonWidget : IWidget
+	public class TouchButtonWidget : IWidget
 	{
 		public Scene Scene { get; private set; }
 
