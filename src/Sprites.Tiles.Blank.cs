@@ -12,7 +12,7 @@ public static partial class Sprites {
 				new AnimRef<IAnimationPartType>[0],
 				new Dictionary<AnimationVariant, TimeRange>(AnimationVariant.Comparer) {
 					{ AnimationVariant.Default, new TimeRange(0f, 1f / 24f) },
-					{ new AnimationVariant("Death"), new TimeRange(1f / 24f, 1f) },
+					{ AnimationVariants.Death, new TimeRange(1f / 24f, 1f) },
 				},
 				new Dictionary<PreRenderedFrame, Scene>());
 

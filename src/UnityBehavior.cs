@@ -88,18 +88,18 @@ namespace Game
 			var command = state.Update(elapsed);
 			if (command.NextState != null)
 			{
-				var old = DisplayedScene;
 				SetState(command.NextState);
 				if (command.Transition != null)
 				{
-					oldScene = old;
+					oldScene = scene;
 					transition = command.Transition;
 					transitionTime = 0f;
 				}
+				scene = DisplayedScene;
 			}
 			MusicManager.Update(elapsed);
 			renderer.Offset = CentreOffset;
-			DisplayedScene.Draw(renderer);
+			scene.Draw(renderer);
 		}
 
 		/// <summary>

@@ -22,6 +22,11 @@ namespace Impeller
 		/// </summary>
 		private static readonly Color4 NightTint = new Color4(0.45f, 0.5f, 0.75f, 1.0f);
 
+		/// <summary>
+		/// The overlay that adds nothing.
+		/// </summary>
+		private static readonly Color4 NoOverlay = new Color4(0f, 0f, 0f, 0f);
+
 		private static readonly Texture SolidTexture = new Texture(GLTexture.FromTexFile(new Index2(1, 1), false, "Solid", false, false), new Rectangle(0, 0, 1, 1));
 
 		private Scene()
@@ -295,13 +300,10 @@ namespace Impeller
 		/// </summary>
 		public Scene StretchBetween(Vector2 a, Vector2 b)
 		{
-			var dx = b.X - a.X;
-			var dy = b.Y - a.Y;
-			var length = (float)Math.Sqrt(dx * dx + dy * dy);
-			var degrees = (float)(Math.Atan2(dy, dx) * 180 / Math.PI);
+			var v = b - a;
 			return SetOrigin(RectRegion.Left, 0)
-				.Scale(length / Bounds.Width, 1, false)
-				.Rotate(-degrees)
+				.Scale(v.Length / Bounds.Width, 1, false)
+				.Rotate(-v.Angle)
 				.Translate(a);
 		}
 
@@ -397,7 +399,7 @@ namespace Impeller
 		/// </summary>
 		public Scene WithColor(Color4 color)
 		{
-			return new ColorNode(this, color, new Color4(0f, 0f, 0f, 0f));
+			return new ColorNode(this, color, NoOverlay);
 		}
 
 		/// <summary>
@@ -405,12 +407,12 @@ namespace Impeller
 		/// </summary>
 		public Scene WithOverlayColor(Color4 color)
 		{
-			return new ColorNode(this, new Color4(1f, 1f, 1f, 1f), color);
+			return new ColorNode(this, Color4.White, color);
 		}
 
 		public Scene WithAlpha(float alpha)
 		{
-			return new ColorNode(this, new Color4(1, 1, 1, alpha), new Color4(0f, 0f, 0f, 0f));
+			return new ColorNode(this, Color4.White.WithAlpha(alpha), NoOverlay);
 		}
 
 		/// <summary>
@@ -418,12 +420,7 @@ namespace Impeller
 		/// </summary>
 		public Scene WithNightEffect(float intensity)
 		{
-			var tint = new Color4(
-				1 + (NightTint.R - 1) * intensity,
-				1 + (NightTint.G - 1) * intensity,
-				1 + (NightTint.B - 1) * intensity,
-				1);
-			return new ColorNode(this, tint, new Color4(0f, 0f, 0f, 0f));
+			return new ColorNode(this, Color4.White.Blend(NightTint, intensity), NoOverlay);
 		}
 
 		/// <summary>
@@ -714,8 +711,8 @@ namespace Impeller
 					return new Frame
 					{
 						Transform = Affine.Identity,
-						Tint = new Color4(1f, 1f, 1f, 1f),
-						Overlay = new Color4(0f, 0f, 0f, 0f),
+						Tint = Color4.White,
+						Overlay = NoOverlay,
 					};
 				}
 			}
@@ -730,22 +727,23 @@ namespace Impeller
 
 			public static DrawnQuad Make(Texture texture, Rectangle destination, Frame frame)
 			{
-				Func<Vector2, Vector2> place = p =>
-				{
-					var q = frame.Transform.Point(p);
-					return frame.Floor ? new Vector2((float)Math.Floor(q.X), (float)Math.Floor(q.Y)) : q;
-				};
 				return new DrawnQuad
 				{
 					Texture = texture,
-					TopLeft = place(destination.TopLeft),
-					TopRight = place(destination.TopRight),
-					BottomRight = place(destination.BottomRight),
-					BottomLeft = place(destination.BottomLeft),
+					TopLeft = Place(destination.TopLeft, frame),
+					TopRight = Place(destination.TopRight, frame),
+					BottomRight = Place(destination.BottomRight, frame),
+					BottomLeft = Place(destination.BottomLeft, frame),
 					Z = frame.Z,
 					Tint = frame.Tint,
 					Overlay = frame.Overlay,
 				};
+			}
+
+			private static Vector2 Place(Vector2 p, Frame frame)
+			{
+				var q = frame.Transform.Point(p);
+				return frame.Floor ? new Vector2((float)Math.Floor(q.X), (float)Math.Floor(q.Y)) : q;
 			}
 		}
 

@@ -48,9 +48,7 @@ namespace Impeller
 			startTime = StartFor(time);
 			startPending = false;
 			lastTime = time;
-
-			var elapsed = System.Math.Max(0, System.Math.Min(time - startTime, range.Duration));
-			return type.Render(range.Start + elapsed);
+			return type.Render(range, time - startTime);
 		}
 
 		public AnimationVariant Variant

@@ -77,7 +77,15 @@ namespace Impeller
 				&& preRenderedFrames.TryGetValue(new PreRenderedFrame(variant, time <= 0 ? FirstOrLast.First : FirstOrLast.Last), out baked))
 				return baked;
 
-			return Render(range.Start + System.Math.Max(0, System.Math.Min(time, range.Duration)));
+			return Render(range, time);
+		}
+
+		/// <summary>
+		/// The frame elapsed seconds into range, held at both ends of it.
+		/// </summary>
+		internal Scene Render(TimeRange range, float elapsed)
+		{
+			return Render(range.Start + Utility.Clamp(0f, range.Duration, elapsed));
 		}
 
 		/// <summary>
@@ -85,7 +93,7 @@ namespace Impeller
 		/// goes through its own pose and then each ancestor's (world = parent·local), and its
 		/// opacity is the product along the chain; invisible parts are left out.
 		/// </summary>
-		internal Scene Render(float time)
+		private Scene Render(float time)
 		{
 			var poses = new PartPose[parts.Length];
 			for(int i = 0; i < parts.Length; ++i)
@@ -106,7 +114,7 @@ namespace Impeller
 					// frames' bounds show); Scene.Rotate turns the other way.
 					scene = scene
 						.Scale(pose.Scale.X, pose.Scale.Y, false)
-						.Rotate(-pose.Rotation * (float)(180 / System.Math.PI))
+						.Rotate(-MathHelper.RadiansToDegrees(pose.Rotation))
 						.Translate(pose.Position.X, pose.Position.Y);
 					alpha *= pose.Opacity;
 				}

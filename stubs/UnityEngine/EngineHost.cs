@@ -159,13 +159,7 @@ namespace UnityEngine
 					}
 				}
 			}
-			foreach (var behaviour in LiveBehaviours())
-			{
-				if (behaviour.started && IsLive(behaviour))
-				{
-					SendMessage(behaviour, "Update");
-				}
-			}
+			SendToStarted("Update");
 			foreach (var coroutine in coroutines.ToArray())
 			{
 				if (coroutine.owner.destroyed)
@@ -178,13 +172,7 @@ namespace UnityEngine
 				}
 			}
 			coroutines.RemoveAll(coroutine => coroutine.done);
-			foreach (var behaviour in LiveBehaviours())
-			{
-				if (behaviour.started && IsLive(behaviour))
-				{
-					SendMessage(behaviour, "OnGUI");
-				}
-			}
+			SendToStarted("OnGUI");
 			var destroys = pendingDestroys.ToArray();
 			pendingDestroys.Clear();
 			foreach (var obj in destroys)
@@ -319,6 +307,20 @@ namespace UnityEngine
 				}
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// Sends the message to every started behaviour that is still live when its turn comes.
+		/// </summary>
+		static void SendToStarted(string name)
+		{
+			foreach (var behaviour in LiveBehaviours())
+			{
+				if (behaviour.started && IsLive(behaviour))
+				{
+					SendMessage(behaviour, name);
+				}
+			}
 		}
 
 		/// <summary>

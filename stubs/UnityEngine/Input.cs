@@ -30,7 +30,7 @@ namespace UnityEngine
 		/// </summary>
 		public static bool GetKeyDown(KeyCode key)
 		{
-			return keys.Contains(key);
+			return GetKey(key);
 		}
 
 		public static bool GetMouseButton(int button)
