@@ -78,22 +78,33 @@ public class GameRulesTests
 		return puzzle.AbilityUses.Single(kvp => kvp.Key == tileType).Value;
 	}
 
-	[Fact]
-	public void ChainMatch_PredatorEatsItsPrey_ScoresAndAdvancesTheTurn()
+	// A fox at (0,0) with three rabbits to its right.
+	static PuzzleState FoxBesideThreeRabbits()
 	{
-		var puzzle = NewPuzzle(p =>
+		return NewPuzzle(p =>
 		{
 			p.SetTile(new Index2(0, 0), new PuzzleTile(PuzzleTileTypes.Fox));
 			for (var i = 1; i <= 3; i++)
 				p.SetTile(new Index2(i, 0), new PuzzleTile(PuzzleTileTypes.Rabbit));
 		}, PuzzleTileTypes.Rabbit, PuzzleTileTypes.Fox);
-		var board = Grid(puzzle).Scene;
+	}
 
+	// A drag from (0,0) along row 0 to (last,0), then frames for the match to play out.
+	static void DragAlongRow(PuzzleState puzzle, int last)
+	{
+		var board = Grid(puzzle).Scene;
 		board.Dispatch(new TouchDownEvent(1, Centre(0, 0)));
-		for (var i = 1; i <= 3; i++)
+		for (var i = 1; i <= last; i++)
 			board.Dispatch(new TouchMotionEvent(1, Centre(i, 0), Centre(i, 0) - Centre(i - 1, 0)));
-		board.Dispatch(new TouchUpEvent(1, Centre(3, 0)));
+		board.Dispatch(new TouchUpEvent(1, Centre(last, 0)));
 		Run(puzzle, 3);
+	}
+
+	[Fact]
+	public void ChainMatch_PredatorEatsItsPrey_ScoresAndAdvancesTheTurn()
+	{
+		var puzzle = FoxBesideThreeRabbits();
+		DragAlongRow(puzzle, 3);
 
 		IPuzzle p2 = puzzle;
 		Assert.Equal(PuzzleTileTypes.Fox, TileAt(p2, 0, 0).Value.Type);
@@ -108,19 +119,8 @@ public class GameRulesTests
 	[Fact]
 	public void ChainMatch_TooShortAChainEatsNothing()
 	{
-		var puzzle = NewPuzzle(p =>
-		{
-			p.SetTile(new Index2(0, 0), new PuzzleTile(PuzzleTileTypes.Fox));
-			for (var i = 1; i <= 3; i++)
-				p.SetTile(new Index2(i, 0), new PuzzleTile(PuzzleTileTypes.Rabbit));
-		}, PuzzleTileTypes.Rabbit, PuzzleTileTypes.Fox);
-		var board = Grid(puzzle).Scene;
-
-		board.Dispatch(new TouchDownEvent(1, Centre(0, 0)));
-		board.Dispatch(new TouchMotionEvent(1, Centre(1, 0), Centre(1, 0) - Centre(0, 0)));
-		board.Dispatch(new TouchMotionEvent(1, Centre(2, 0), Centre(2, 0) - Centre(1, 0)));
-		board.Dispatch(new TouchUpEvent(1, Centre(2, 0)));
-		Run(puzzle, 3);
+		var puzzle = FoxBesideThreeRabbits();
+		DragAlongRow(puzzle, 2);
 
 		Assert.Equal(4, ((IPuzzleState)puzzle).Tiles.Count);
 		Assert.Equal(0, puzzle.ScoreTracker.Score);
