@@ -29,7 +29,7 @@ namespace Impeller
 			return tracks.GetPoseAt(time);
 		}
 
-		public Scene GetImage(int index)
+		public virtual Scene GetImage(int index)
 		{
 			return null;
 		}
