@@ -65,8 +65,12 @@ public class JobsMissionTests
 		Assert.IsType<LevelSelectState>(GameDriver.State);
 		Assert.Equal(2, CentredMission);
 
+		// A tap on the neighbour of the "Ecosystem" card (3) turns the carousel to it.
+		GameDriver.Run("tap 980 586", "wait 0.5", "tap 980 586", "wait 0.5");
+		Assert.Equal(4, CentredMission);
+
 		// Mission 1 is open: mission 0 (fc-1) is beaten.
-		GameDriver.Run("tap 300 586", "wait 0.5", "tap 640 566", "wait 1");
+		GameDriver.Run("tap 300 586", "wait 0.5", "tap 300 586", "wait 0.5", "tap 300 586", "wait 0.5", "tap 640 566", "wait 1");
 		Assert.Same(MissionTypes.ForestClearing.TheFox, Mission);
 	}
 
@@ -117,10 +121,7 @@ public class JobsMissionTests
 	public void WinningATrophyMissionShowsThePostcardAndGraphSavesItAndUnlocksTheNext()
 	{
 		// Tegra3 layout, debug build for the F11 win key. Level select: centred card (640, 430),
-		// right neighbour (980, 450). Cards 3 to 5 have hit boxes as wide as their titles in the
-		// placeholder font, so that card 4 is covered by cards 3 and 5: it is reached by a swipe
-		// below the cards (227 pixels move the carousel one card). The graph's continue button is
-		// at (1198, 168).
+		// right neighbour (980, 450). The graph's continue button is at (1198, 168).
 		GameDriver.Start(completedLevels: "fc-1,fc-2,fc-3", debug: true);
 		GameDriver.Run("tap 640 376", "wait 1");
 		for (int i = 0; i < 3; i++)
