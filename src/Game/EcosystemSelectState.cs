@@ -139,11 +139,11 @@ namespace Game
 
 		Scene IProgramState.BuildScene(InputMethod inputMethod, LogicalResolution resolution)
 		{
-			// Only English and Spanish assign a button. Any other language leaves langButton null,
-			// and the scene below dereferences it.
+			// Spanish assigns the Spanish button. Every other language assigns the English one,
+			// so the scene below always has a button.
 			TouchButtonWidget langButton = null;
 			
-			if (L.CurrentLanguage == LocalizationLanguage.English){
+			if (L.CurrentLanguage != LocalizationLanguage.Spanish){
 				langButton = new TouchButtonWidget(
 				backGround: (Scene)Sprites.UI.BackButton.Base,
 				normal: (Scene)Sprites.UI.BackButton.EnglishDown,
