@@ -250,6 +250,32 @@ public class GameRulesTests
 	}
 
 	[Fact]
+	public void FullBoard_ATurnOrAMilestoneSpawnsNothingAndGoesOn()
+	{
+		Action<IPuzzle> fill = p =>
+		{
+			foreach (var square in p.EmptyLocations.ToList())
+				p.SetTile(square, new PuzzleTile(PuzzleTileTypes.Grass));
+		};
+		IPuzzle forest = NewPuzzle(fill, PuzzleTileTypes.Grass);
+		EcosystemTypes.ForestClearing.OnAdvanceGameTimer(forest);
+		Assert.Empty(forest.EmptyLocations);
+
+		var rainforest = new PuzzleState(new MissionType
+		{
+			SaveID = "test-2",
+			Name = new LocString("Test", "Test", "Test"),
+			Ecosystem = EcosystemTypes.TropicalRainforest,
+			TileTypes = new[] { PuzzleTileTypes.Grass },
+			ScoreProgression = new[] { new ScoreChunk(100, new LocString("", "", "")), new ScoreChunk(100000, new LocString("", "", "")) },
+			OnInitialize = fill,
+		});
+		rainforest.AwardPoints(150, PuzzleTileTypes.Grass);
+		Assert.Equal(150, rainforest.ScoreTracker.Score);
+		Assert.Empty(((IPuzzle)rainforest).EmptyLocations);
+	}
+
+	[Fact]
 	public void SavedCompletions_CountTrophies_AndUnlockMissionsInOrder()
 	{
 		// Trophies are the completed missions numbered 3 and up.

@@ -97,12 +97,12 @@ namespace Game
 			},
 			OnAdvanceGameTimer = (puzzle) =>
 			{
-				// Chosen before the emptiness check below; a full board reaches Choice with
-				// nothing to pick from, and the check only guards the spawn itself.
-				var spawnLocation = puzzle.Random.Choice(puzzle.EmptyLocations);
-
+				// Chosen only after the emptiness check, so a full board never reaches Choice.
 				if (puzzle.EmptyLocations.Any())
+				{
+					var spawnLocation = puzzle.Random.Choice(puzzle.EmptyLocations);
 					puzzle.SpawnBaseFood(spawnLocation);
+				}
 			},
 
 			PolaroidScene = Sprites.Menus.EcosystemIcons.Forest,
@@ -473,10 +473,11 @@ namespace Game
 			{
 				if (puzzle.ScoreTracker.GetChunkIfPassedMilestone(pointsGained).HasValue)
 				{
-					// Called without checking for empty squares; the bonus fruit count that
+					// Called only when an empty square exists; the bonus fruit count that
 					// follows is half of what is left after this spawn, e.g. 10 empty squares give
 					// 4 fruit after one is used here.
-					puzzle.SpawnWinterBaseFood(puzzle.Random.Choice(puzzle.EmptyLocations));
+					if (puzzle.EmptyLocations.Any())
+						puzzle.SpawnWinterBaseFood(puzzle.Random.Choice(puzzle.EmptyLocations));
 					Helpers.SpawnLotsOf(puzzle, PuzzleTileTypes.Fruit, puzzle.EmptyLocations.Count() / 2);
 					puzzle.Bloom();
 				}
