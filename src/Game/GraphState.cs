@@ -118,10 +118,11 @@ namespace Game
             // is okay.
             var tickSpacing = length / tickCount;
             // The tick choice depends on how many pixels one unit gets, not on the unit count.
-            // Above 25 px per unit, every unit gets a tick; otherwise every fifth unit does. For
-            // example, 700 px over 14 turns is 50 px, so every turn is ticked. 625 px over 158
-            // individuals is about 4 px, so every fifth individual is ticked.
-            var incrementsPerTick = tickSpacing > 25.0f ? 1 : tickSpacing / 5.0f > 25.0f ? 20 : 5;
+            // Above 25 px per unit, every unit gets a tick; below 1 px per unit, every 20th unit
+            // does; otherwise every fifth unit does. For example, 700 px over 14 turns is 50 px,
+            // so every turn is ticked. 625 px over 158 individuals is about 4 px, so every fifth
+            // individual is ticked.
+            var incrementsPerTick = tickSpacing > 25.0f ? 1 : tickSpacing < 1.0f ? 20 : 5;
             // In the one-per-unit case the count is reduced by one, so the loop stops at tickCount
             // - 1. In the stepped case it runs to the last multiple at or below tickCount; for 158
             // / 5 = 31, that means ticks 0 to 155.
