@@ -21,7 +21,7 @@ namespace Game
                 Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Desert.Tile1, PuzzleTileTypes.Insect),
                 TileTypes = new PuzzleTileType[]
                 {
-                    PuzzleTileTypes.SavannahGrass,
+                    PuzzleTileTypes.Shrub,
                     PuzzleTileTypes.Insect,
                 },
                 ScoreProgression = new[]
