@@ -121,7 +121,8 @@ namespace Game
 			static IEnumerable<Tuple<Index2, Scene>> FindOrcas(IPuzzleState puzzle)
 			{
 				return puzzle.Tiles
-					.Where(locationAndTile => locationAndTile.Value.Type == Orca && !locationAndTile.Value.IsDead)
+					.Where(locationAndTile => locationAndTile.Value.Type == Orca && !locationAndTile.Value.IsDead
+						&& FindOrcaProwlTarget(puzzle, locationAndTile.Key).Count() > 0)
 					.Select(locationAndTile => Tuple.Create(locationAndTile.Key, Sprites.UI.Selection.Target2.Scene));
 			}
 
@@ -148,9 +149,8 @@ namespace Game
 			}
 
 			/// <summary>
-			/// FindOrcas does not require a reachable target, so the second selection can be empty
-			/// for a boxed-in orca; OrcaProwlChecker is what rules that case out before the move is
-			/// offered.
+			/// FindOrcas lists only orcas with a reachable target, so the second selection is never
+			/// empty for a boxed-in orca; OrcaProwlChecker decides whether the move is offered.
 			/// </summary>
 			public static IEnumerable<PuzzleQuery> OrcaProwl(IPuzzle puzzle)
 			{
