@@ -131,19 +131,21 @@ namespace Game
 						var directionToMoveIn = directionTargets[target.Item1];
 
 						var newState = new PuzzleCheckState(puzzle);
-						foreach(var wildebeest in puzzle.Tiles.Where(x => x.Value.Type == Wildebeest && CanWildebeestMove(puzzle, x.Key, directionToMoveIn)))
-						{
-							// This copy starts over for each direction, and the check runs after
-							// each single wildebeest moves, not only after the whole herd.
-							newState.Tiles[wildebeest.Key + directionToMoveIn.ToIndex2()] = newState.Tiles[wildebeest.Key];
+						var herd = puzzle.Tiles.Where(x => x.Value.Type == Wildebeest && CanWildebeestMove(puzzle, x.Key, directionToMoveIn)).ToList();
+						var herdTiles = herd.Select(x => newState.Tiles[x.Key]).ToList();
+						// This copy starts over for each direction, and the check runs only
+						// after the whole herd has moved.
+						foreach(var wildebeest in herd)
 							newState.Tiles.Remove(wildebeest.Key);
-							// Ability uses are zeroed so the move check does not count this
-							// ability again as the available move.
-							newState.AbilityUses[PuzzleTileTypes.Wildebeest] = 0;
+						for(int i = 0; i < herd.Count; i++)
+							newState.Tiles[herd[i].Key + directionToMoveIn.ToIndex2()] = herdTiles[i];
 
-							if(MoveChecker.GetAvailableMove(newState).HasValue) {
-								return true;
-							}
+						// Ability uses are zeroed so the move check does not count this
+						// ability again as the available move.
+						newState.AbilityUses[PuzzleTileTypes.Wildebeest] = 0;
+
+						if(MoveChecker.GetAvailableMove(newState).HasValue) {
+							return true;
 						}
 					}
 					return false;
