@@ -179,7 +179,9 @@ namespace Game {
             // draws above them.
             return Scene.Group(
                 scene,
-                TitleMediumEnglishInvariant(string.Format(eatString, tileType.ChainLength)).MoveCenterTo(scene.Bounds.Center).Translate(0, -38, -0.1f));
+                (tileType.MatchMixingAllowed != MatchMixing.All
+                    ? TitleMedium(string.Format(eatString, tileType.ChainLength))
+                    : TitleMediumEnglishInvariant(string.Format(eatString, tileType.ChainLength))).MoveCenterTo(scene.Bounds.Center).Translate(0, -38, -0.1f));
         }
 
         /// <summary>
