@@ -24,9 +24,9 @@ namespace Impeller
 
 		public IAnimatable<TAnim> Create(object args)
 		{
-			// Creates a new inner animation for each call and passes null instead of args, so
-			// creation arguments do not reach it.
-			return new AnimationSegment<TAnim>(this.AnimationType.Create(null), StartTime, Duration);
+			// Creates a new inner animation for each call and passes the creation arguments
+			// through to it.
+			return new AnimationSegment<TAnim>(this.AnimationType.Create(args), StartTime, Duration);
 		}
 
 		#endregion
