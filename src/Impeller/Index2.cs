@@ -161,7 +161,8 @@ namespace Impeller
 
         public bool Equals(Index2 other)
         {
-            return I == other.I
+            return !ReferenceEquals(other, null)
+                && I == other.I
                 && J == other.J;
         }
 
