@@ -2,6 +2,7 @@ namespace Impeller
 {
     using System;
     using Diagnostics = System.Diagnostics;
+    using System.Collections.Generic;
 
 
     /// <summary>Provides helper methods for determining whether a <see cref="Maybe{T}"/> contains a value.</summary>
@@ -132,8 +133,8 @@ namespace Impeller
         /// </remarks>
         public bool ValueEquals(T other)
         {
-            // Uses T's Equals(object), which boxes other when T is a value type.
-            return this.HasValue && this.value.Equals(other);
+            // Uses the default equality comparer for T.
+            return this.HasValue && EqualityComparer<T>.Default.Equals(this.value, other);
         }
 
         /// <summary>Sets the value of this Maybe to the result of invoking the given function on it.</summary>
@@ -174,14 +175,14 @@ namespace Impeller
         /// <summary>
         /// A Just value shows as "Just " followed by the value's ToString.
         /// </summary>
-        public override string ToString() { return this.HasValue ? "Just " + this.Value.ToString() : "Nothing"; }
+        public override string ToString() { return this.HasValue ? "Just " + this.Value : "Nothing"; }
 
         public override bool Equals(object obj) { return obj is Maybe<T> && this.Equals((Maybe<T>)obj); }
 
         /// <summary>
         /// Empty gives 0, which a Just with hash 0 also gives. This is consistent with Equals.
         /// </summary>
-        public override int GetHashCode() { return this.HasValue ? this.value.GetHashCode() : 0; }
+        public override int GetHashCode() { return this.HasValue ? EqualityComparer<T>.Default.GetHashCode(this.value) : 0; }
 
         /// <summary>
         /// Two empty Maybes are equal whatever T's default is. Empty versus non-empty is always
@@ -192,7 +193,7 @@ namespace Impeller
             if (!this.HasValue && !other.HasValue)
                 return true;
             else if (this.HasValue && other.HasValue)
-                return this.value.Equals(other.value);
+                return EqualityComparer<T>.Default.Equals(this.value, other.value);
             else
                 return false;
         }
