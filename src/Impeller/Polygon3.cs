@@ -74,15 +74,20 @@ namespace Impeller {
     }
 
     public override int GetHashCode() {
-      return base.GetHashCode();
+      unchecked {
+        int hash = 17;
+        foreach (var p in points)
+          hash = hash * 31 + p.GetHashCode();
+        return hash;
+      }
     }
 
     public static bool operator ==(Polygon3 left, Polygon3 right) {
-      return left.Equals(right);
+      return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals(right);
     }
 
     public static bool operator !=(Polygon3 left, Polygon3 right) {
-      return !left.Equals(right);
+      return !(left == right);
     }
   }
 }
