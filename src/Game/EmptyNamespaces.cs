@@ -1,9 +1,9 @@
-// Only here so the namespace exists for MissionTypes.8.cs's using directive.
+// Only here so the namespace exists for MissionTypes.Savannah.BombPowerChecks.cs's using directive.
 namespace Game.Mission
 {
 }
 
-// Only here so the namespace exists for MissionTypes.8.cs's using directive.
+// Only here so the namespace exists for MissionTypes.Savannah.BombPowerChecks.cs's using directive.
 namespace Uniblack
 {
 }

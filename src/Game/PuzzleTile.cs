@@ -233,7 +233,7 @@ namespace Game {
 
     public int MatchesBeforeNextReproduction;
 
-    // Read only by the unused Savannah predicates in MissionTypes.8.cs; nothing sets it.
+    // Read only by the unused Savannah predicates in MissionTypes.Savannah.BombPowerChecks.cs; nothing sets it.
     public int BombPower;
 
     /// <summary>
