@@ -10,9 +10,9 @@ public static class Extensions
 		// A null image is skipped without error.
 		if(p_image != null) {
 			// Color is a struct, so it is copied, changed and assigned back; only alpha changes.
-			Color __alpha = p_image.color;
-			__alpha.a = p_transparency;
-			p_image.color = __alpha;
+			Color color = p_image.color;
+			color.a = p_transparency;
+			p_image.color = color;
 		}
 	}
 }

@@ -30,8 +30,8 @@ public class GameLoader:Singleton<GameLoader> {
     // Subscribed only on the first run, so the handler is never added twice.
     SceneManager.activeSceneChanged+=SceneManager_activeSceneChanged;
   }
-  private void SceneManager_activeSceneChanged(Scene arg0,Scene arg1) {
-    Debug.LogFormat("GAME LOADER - Active Scene Changed from {0} to {1} ",arg0.name,arg1.name);
+  private void SceneManager_activeSceneChanged(Scene previousScene,Scene nextScene) {
+    Debug.LogFormat("GAME LOADER - Active Scene Changed from {0} to {1} ",previousScene.name,nextScene.name);
   }
   private void AppSetup() {
     InitializeAppsFlyer();
@@ -44,10 +44,8 @@ public class GameLoader:Singleton<GameLoader> {
     Instantiate(Resources.Load("Prefabs/ConsoleUI"));
   }
   private void InitializeAppsFlyer() {
-    var devKey=string.Empty;
-    var appKey=string.Empty;
-    devKey="YOUR_APPSFLYER_DEV_KEY";
-    appKey="YOUR_APPSFLYER_APP_ID";
+    var devKey="YOUR_APPSFLYER_DEV_KEY";
+    var appKey="YOUR_APPSFLYER_APP_ID";
     Debug.LogFormat("GameLoader::InitializeAppsFlyer - Apps Flyer initializing with AppKey: {0}.",appKey);
     AppsFlyer.setAppID(appKey);
     AppsFlyer.init(devKey);

@@ -49,10 +49,10 @@ namespace Impeller
 				var anim = item as IAnimatable<TAnim>;
 				if(anim == null)
 				{
-					var ation = item as Action;
-					if(ation != null)
+					var action = item as Action;
+					if(action != null)
 					{
-						Items.Add(new Event(time, ation));
+						Items.Add(new Event(time, action));
 						continue;
 					}
 					else
@@ -83,10 +83,10 @@ namespace Impeller
 				return false;
 
 			// Actions run once as soon as their time is reached, then are removed.
-			var ation = evt.State as Action;
-			if(ation != null)
+			var action = evt.State as Action;
+			if(action != null)
 			{
-				ation();
+				action();
 				return true;
 			}
 

@@ -7,10 +7,10 @@ namespace Impeller
 		public readonly float Time;
 		public readonly T State;
 
-		public Event(float time, T trans)
+		public Event(float time, T state)
 		{
 			this.Time = time;
-			this.State = trans;
+			this.State = state;
 		}
 
 		public int CompareTo(Event<T> other)
@@ -58,10 +58,10 @@ namespace Impeller
 			if(!(obj is Event))
 				return false;
 
-			var compOn = (Event)obj;
+			var other = (Event)obj;
 
-			return (compOn.Time == this.Time)
-				&& object.Equals(this.State, compOn.State);
+			return (other.Time == this.Time)
+				&& object.Equals(this.State, other.State);
 		}
 
 		public static Event<T> Make<T>(float time, T state)

@@ -160,7 +160,7 @@ namespace Impeller {
     public bool Contains(Rectangle b) {
       // An empty b is always contained, since Union then returns this unchanged. The comparison is
       // exact in floats.
-      return Union(this, b) == this ? true : false;
+      return Union(this, b) == this;
     }
 
     public bool Overlaps(Rectangle b) {
@@ -269,9 +269,8 @@ namespace Impeller {
 
     // Gets the coordinates of the point of a given region of this rectangle; for example, the top center.
     public Vector2 GetPoint(RectRegion region, float padding = 0f) {
-      // A zero-size rectangle at the origin, so the offset MoveTo returns is the point itself.
-      Rectangle a = new Rectangle();
-      return a.MoveTo(region, this, padding);
+      // Zero is a zero-size rectangle at the origin, so the offset MoveTo returns is the point itself.
+      return Zero.MoveTo(region, this, padding);
     }
 
     public Vector2 Clamp(Vector2 point) {
