@@ -71,7 +71,7 @@ namespace Game
 		/// </summary>
 		Scene BuildEcosystemButton(EcosystemType ecosystem, bool unlocked, bool isEcosystemNew)
 		{
-			Scene end1 = Scene.
+			Scene nameLabel = Scene.
 				Text(ecosystem.Name.ToUpper(), L.GetFont(FontType.TitleHandwrittenSmall), TextSettings.None, 1024).
 				WithColor(Color4.FromRgbHex(0x171512)).
 				Scale(0.5f).
@@ -80,26 +80,26 @@ namespace Game
 
 			if (unlocked)
 			{
-				Scene end2 = ecosystem.PolaroidScene.Add(end1);
+				Scene card = ecosystem.PolaroidScene.Add(nameLabel);
 
 				for (int i = 0; i < 4; i++)
 				{
 					// Trophy icons reflect Missions[2] to Missions[5], so each ecosystem needs at
 					// least six missions. Icons sit at x = 150, 180, 210 and 240.
 					Scene scene = (Scene)(PersistenceManager.IsLevelComplete(ecosystem.Missions[i + 2]) ? Sprites.Menus.TrophyIcons.TrophyFull : Sprites.Menus.TrophyIcons.TrophyEmpty);
-					end2 = end2.Add(scene.Scale(0.5f).Translate(150 + 30*i, 230f, this.zValue));
+					card = card.Add(scene.Scale(0.5f).Translate(150 + 30*i, 230f, this.zValue));
 				}
 
-				end2 = end2.Center();
+				card = card.Center();
 
 				if (isEcosystemNew)
 				{
-					Scene scene2 = L.CurrentLanguage == LocalizationLanguage.English ? (Scene)Sprites.Menus.New : (Scene)Sprites.Menus.New_Spanish;
-					end2 = end2.Add(scene2.Scale(0.5f).Translate(-180f, -225f, this.zValue));
+					Scene newBadge = L.CurrentLanguage == LocalizationLanguage.English ? (Scene)Sprites.Menus.New : (Scene)Sprites.Menus.New_Spanish;
+					card = card.Add(newBadge.Scale(0.5f).Translate(-180f, -225f, this.zValue));
 				}
 
 				ButtonWidget widget =
-					new ButtonWidget(normal: end2, highlighted: end2, onSelect: delegate { });
+					new ButtonWidget(normal: card, highlighted: card, onSelect: delegate { });
 
 				return widget.Scene;
 			}
@@ -129,10 +129,10 @@ namespace Game
 
 			// The overlay shares the name's depth (zValue / 2), while the unlock text sits at
 			// twice zValue.
-			Scene end4 = Scene.RectangleFilled(236f, 236f, Color4.Black.WithAlpha(0.8f)).Center().Translate(160f, 150f, this.zValue / 2f);
-			Scene end5 = ecosystem.PolaroidScene.Add(end1).Add(end3).Add(end4).Center();
+			Scene darkOverlay = Scene.RectangleFilled(236f, 236f, Color4.Black.WithAlpha(0.8f)).Center().Translate(160f, 150f, this.zValue / 2f);
+			Scene lockedCard = ecosystem.PolaroidScene.Add(nameLabel).Add(end3).Add(darkOverlay).Center();
 			ButtonWidget widget2 =
-				new ButtonWidget(normal: end5, highlighted: end5, onSelect: delegate { });
+				new ButtonWidget(normal: lockedCard, highlighted: lockedCard, onSelect: delegate { });
 
 			return widget2.Scene;
 		}

@@ -84,7 +84,7 @@ namespace Game
 				Tuple.Create(Sprites.Menus.Trophies.Hawk, L._("HAWK", "trophy label")),
 			},
 
-			OnPointsGained = (puzzle, scoreTracker, pointsGained) =>
+			OnPointsGained = (puzzle, tileType, pointsGained) =>
 			{
 				// GetChunkIfPassedMilestone has a value only on the gain that crosses a score
 				// milestone, so these blooms fire once per milestone.
@@ -664,7 +664,7 @@ namespace Game
 				Tuple.Create(Sprites.Menus.Trophies.SandCat, L._("SAND CAT", "trophy label")),
 			},
 
-			OnPointsGained = (puzzle, scoreTracker, pointsGained) => {
+			OnPointsGained = (puzzle, tileType, pointsGained) => {
 				if (puzzle.ScoreTracker.GetChunkIfPassedMilestone(pointsGained).HasValue)
 				{
 					puzzle.WinterBloom();

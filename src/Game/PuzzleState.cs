@@ -1194,18 +1194,18 @@ namespace Game
                 if (this.delayUntilWinning.Value <= 0)
                 {
                     // This must be read before RecordLevelComplete below. Otherwise the level
-                    // would always count as already complete, and no new helix book would ever be
+                    // would always count as already complete, and no new trophy would ever be
                     // reported.
                     bool isNewLevelComplete = !PersistenceManager.IsLevelComplete(this.mission);
-                    bool isNewHelixBook = false;
-                    int temp = 0;
+                    bool isNewTrophy = false;
+                    int levelNumber = 0;
                     // The part of the save ID after the first '-' is read as a level number. A
-                    // number of 3 or more on a first completion counts as a new helix book. For
+                    // number of 3 or more on a first completion counts as a new trophy. For
                     // example, "x-3" gives 3.
-                    if (int.TryParse(this.mission.SaveID.Split('-')[1], out temp))
+                    if (int.TryParse(this.mission.SaveID.Split('-')[1], out levelNumber))
                     {
-                        if (temp >= 3)
-                            isNewHelixBook = isNewLevelComplete;
+                        if (levelNumber >= 3)
+                            isNewTrophy = isNewLevelComplete;
                     }
 
                     PersistenceManager.RecordLevelComplete(this.mission);
@@ -1216,7 +1216,7 @@ namespace Game
                     Maybe<PuzzleGraph> graphDataOrNothing =
                         this.mission.HasTutorial ? Maybe<PuzzleGraph>.Nothing : this.graphData;
                     return ProgramStateCommand.TransitionTo(
-                        new WinLoseState(this.mission, graphDataOrNothing, true, isNewHelixBook),
+                        new WinLoseState(this.mission, graphDataOrNothing, true, isNewTrophy),
                         new WinLoseTransition(resolution, true));
                 }
             }

@@ -391,8 +391,8 @@ namespace Game
 			}
 			public static bool ZebraProwlChecker(IPuzzleState puzzle)
 			{
-				var orcas = FindZebras(puzzle);
-				return orcas.Any(prowlTuple =>
+				var zebras = FindZebras(puzzle);
+				return zebras.Any(prowlTuple =>
 				{
 					foreach (var prowlDest in FindZebraProwlTarget(puzzle, prowlTuple.Item1))
 					{

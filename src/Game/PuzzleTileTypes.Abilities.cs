@@ -86,12 +86,12 @@ namespace Game
                              .Select(locationAndTile => Tuple.Create(locationAndTile.Key, Sprites.UI.Selection.Target2.Scene));
             }
 
-            public static IEnumerable<PuzzleQuery> PackHunt(IPuzzle puzzle, PuzzleTileType hunterType, PuzzleTileType huntedTypes, int requiredHunters)
+            public static IEnumerable<PuzzleQuery> PackHunt(IPuzzle puzzle, PuzzleTileType hunterType, PuzzleTileType huntedType, int requiredHunters)
             {
                 // Overwritten by the selection callback before it is read. The zero default is
                 // never used as a target.
                 var huntedLocation = Impeller.Index2.Zero;
-                yield return PuzzleQuery.SelectLocation(FindHuntable(puzzle, hunterType, huntedTypes, requiredHunters), location => huntedLocation = location);
+                yield return PuzzleQuery.SelectLocation(FindHuntable(puzzle, hunterType, huntedType, requiredHunters), location => huntedLocation = location);
 
                 var animGroup = new AnimationGroup<Scene, Nothing>(Nothing.Value);
 
