@@ -260,7 +260,7 @@ namespace Game {
 			public static readonly MissionType Challenge1 = new MissionType {
 				Name = L._("Challenge #1"),
 				SaveID = "at-5",
-				IsChallenge = 1,
+				IsChallenge = ChallengeType.Hard,
 				Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Snow.Tile1, PuzzleTileTypes.ArcticFox),
 				ReturnToEcosystemSelectWhenComplete = true,
 				AllowExtinction = true,
@@ -315,7 +315,7 @@ namespace Game {
 			public static readonly MissionType Challenge2 = new MissionType {
 				Name = L._("Challenge #2"),
 				SaveID = "at-6",
-				IsChallenge = 2,
+				IsChallenge = ChallengeType.Normal,
 				Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Snow.Tile1, PuzzleTileTypes.Caribou),
 				ReturnToEcosystemSelectWhenComplete = true,
 				AllowExtinction = true,

@@ -347,7 +347,7 @@ namespace Game
             {
                 Name = L._("Challenge #1"),
                 SaveID = "ds-5",
-                IsChallenge = 1,
+                IsChallenge = ChallengeType.Hard,
                 Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Desert.Tile1, PuzzleTileTypes.MonitorLizard),
                 ReturnToEcosystemSelectWhenComplete = true,
                 AllowExtinction = true,
@@ -413,7 +413,7 @@ namespace Game
             {
                 Name = L._("Challenge #2"),
                 SaveID = "ds-6",
-                IsChallenge = 2,
+                IsChallenge = ChallengeType.Normal,
                 Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Desert.Tile1, PuzzleTileTypes.SandCat),
                 ReturnToEcosystemSelectWhenComplete = true,
                 AllowExtinction = true,

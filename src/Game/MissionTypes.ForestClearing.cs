@@ -352,7 +352,7 @@ namespace Game
 			{
 				Name = L._("Challenge #1", string.Empty),
 				SaveID = "fc-5",
-				IsChallenge = 1,
+				IsChallenge = ChallengeType.Hard,
 				Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Forest.Ground5, PuzzleTileTypes.Squirrel),
 
 				TileTypes = new PuzzleTileType[] {
@@ -436,7 +436,7 @@ namespace Game
 			{
 				Name = L._("Challenge #2", string.Empty),
 				SaveID = "fc-6",
-				IsChallenge = 2,
+				IsChallenge = ChallengeType.Normal,
 				Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Forest.Ground5, PuzzleTileTypes.Hawk),
 
 				TileTypes = new PuzzleTileType[] {

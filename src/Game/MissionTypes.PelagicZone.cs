@@ -337,7 +337,7 @@ namespace Game
 			{
 				Name = L._("Challenge #1"),
 				SaveID = "pz-5",
-				IsChallenge = 1,
+				IsChallenge = ChallengeType.Hard,
 				Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Water.Tile2, PuzzleTileTypes.SpermWhale),
 				TileTypes = new PuzzleTileType[] { PuzzleTileTypes.Krill, PuzzleTileTypes.HardySquid, PuzzleTileTypes.SpermWhale, PuzzleTileTypes.Oil },
 				ReturnToEcosystemSelectWhenComplete = true,
@@ -390,7 +390,7 @@ namespace Game
 			{
 				Name = L._("Challenge #2"),
 				SaveID = "pz-6",
-				IsChallenge = 2,
+				IsChallenge = ChallengeType.Normal,
 				Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Water.Tile2, PuzzleTileTypes.Orca),
 				TileTypes = new PuzzleTileType[] { PuzzleTileTypes.Krill, PuzzleTileTypes.Squid, PuzzleTileTypes.Tuna, PuzzleTileTypes.Orca, PuzzleTileTypes.Whale},
 				ReturnToEcosystemSelectWhenComplete = true,

@@ -14,7 +14,7 @@ namespace Game {
 			public static readonly MissionType Challenge1 = new MissionType() {
 				Name = L._("Challenge #1"),
 				SaveID = "tr-5",
-				IsChallenge = 1,
+				IsChallenge = ChallengeType.Hard,
 				
 				Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Forest.Ground6, PuzzleTileTypes.Tapir),
 				ReturnToEcosystemSelectWhenComplete = true,

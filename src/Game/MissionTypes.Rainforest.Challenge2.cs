@@ -14,7 +14,7 @@ namespace Game {
 			public static readonly MissionType Challenge2 = new MissionType() {
 				Name = L._("Challenge #2"),
 				SaveID = "tr-6",
-				IsChallenge = 2,
+				IsChallenge = ChallengeType.Normal,
 				
 				Preview = Helpers.CreateLevelPreview(Sprites.Tiles.Ground.Forest.Ground6, PuzzleTileTypes.Anaconda),
 				ReturnToEcosystemSelectWhenComplete = true,

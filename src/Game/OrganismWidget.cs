@@ -71,7 +71,7 @@ namespace Game
                 // Flashing starts ten seconds of accumulated update time after it is switched on,
                 // e.g. set at lastUpdateTime 3.2 it begins at 13.2; setting it again restarts the
                 // delay.
-                flashStartTime = lastUpdateTime + 10;
+                flashStartTime = lastUpdateTime + (float)PuzzleState.FlashStartDelay;
             }
         }
 
@@ -269,7 +269,7 @@ namespace Game
                     // The flash phase repeats every 0.75 time units: at 13.95 after a start of
                     // 13.2 the phase is back to 0, so the overlay cycles between black and the
                     // puzzle flash colour.
-                    var flashColor = Utility.Interp(Color4.Black, PuzzleState.FlashColor, (lastUpdateTime - flashStartTime) % 0.75, InterpFuncs.SmoothCycle);
+                    var flashColor = Utility.Interp(Color4.Black, PuzzleState.FlashColor, (lastUpdateTime - flashStartTime) % PuzzleState.FlashSpeed, InterpFuncs.SmoothCycle);
                     result = result.WithOverlayColor(flashColor);
                 }
                 return result;
@@ -330,7 +330,7 @@ namespace Game
                 result = abilityUsesRemaining > 0 || isAbilityActive() ? result : result.WithColor(Color4.Gray);
                 if (FlashButton && lastUpdateTime >= flashStartTime && !button.IsPressed && !isAbilityActive())
                 {
-                    var flashColor = Utility.Interp(Color4.Black, PuzzleState.FlashColor, (lastUpdateTime - flashStartTime) % 0.75, InterpFuncs.SmoothCycle);
+                    var flashColor = Utility.Interp(Color4.Black, PuzzleState.FlashColor, (lastUpdateTime - flashStartTime) % PuzzleState.FlashSpeed, InterpFuncs.SmoothCycle);
                     result = result.WithOverlayColor(flashColor);
                 }
                 return result;

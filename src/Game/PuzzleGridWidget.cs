@@ -41,7 +41,7 @@ namespace Game
 				squareToFlash = value;
 				// Setting a square delays its flashing by 10 seconds. A square is only drawn
 				// flashing once lastFlashTime is at or before lastUpdateTime.
-				lastFlashTime = lastUpdateTime + 10;
+				lastFlashTime = lastUpdateTime + PuzzleState.FlashStartDelay;
 			}
 		}
 
@@ -462,7 +462,7 @@ namespace Game
 					{
 						// The flash runs one black-to-flash-colour cycle every 0.75 seconds. It is
 						// suppressed while a chain is being drawn.
-						var flashColor = Utility.Interp(Color4.Black, PuzzleState.FlashColor, (lastUpdateTime - lastFlashTime) / 0.75 % 1, InterpFuncs.SmoothCycle);
+						var flashColor = Utility.Interp(Color4.Black, PuzzleState.FlashColor, (lastUpdateTime - lastFlashTime) / PuzzleState.FlashSpeed % 1, InterpFuncs.SmoothCycle);
 
 						// Highlight the square.
 						tileScenes = tileScenes.Select(pli =>

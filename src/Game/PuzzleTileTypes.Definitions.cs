@@ -95,7 +95,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.Rabbit.Anim.GetFrameAt(0),
 			SceneDead = Sprites.Tiles.Rabbit.Anim.GetFrameAt(5, AnimationVariants.Death),
-			SceneTiny = Sprites.Tiles.Rabbit.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Rabbit.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Rabbit,
 			GraphColor = Color4.FromRgbHex(0x9A1816),
 			Animation = Sprites.Tiles.Rabbit.Anim,
@@ -149,7 +149,7 @@ namespace Game
 			FoodwebInfo = L._("Foxes are hunters. They like to eat smaller animals like rabbits. Luckily for foxes, they have no predators to fear in this ecosystem."),
 			Scene = Sprites.Tiles.Fox.Anim.GetFrameAt(0),
 			SceneDead = Sprites.Tiles.Fox.Anim.GetFrameAt(5, AnimationVariants.Death),
-			SceneTiny = Sprites.Tiles.Fox.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Fox.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Fox,
 			GraphColor = Color4.FromRgbHex(0xD25610),
 			Animation = Sprites.Tiles.Fox.Anim,
@@ -160,8 +160,8 @@ namespace Game
 			FactPictureCredit = "Henrik Sole/The Image Bank/Getty Images",
 			MoveCreditsToBottom = true,
 
-			FoodScenes = new Impeller.Scene[] { Sprites.Tiles.Rabbit.Anim.GetFrameAt(0).Scale(0.42f) },
-			FoodScenesChallenge1 = new Impeller.Scene[] { Sprites.Tiles.Squirrel.Anim.GetFrameAt(0).Scale(0.42f) },
+			FoodScenes = new Impeller.Scene[] { Sprites.Tiles.Rabbit.Anim.GetFrameAt(0).Scale(AnimTinyScale) },
+			FoodScenesChallenge1 = new Impeller.Scene[] { Sprites.Tiles.Squirrel.Anim.GetFrameAt(0).Scale(AnimTinyScale) },
 
 			EatSound = Sounds.FoxWolfEat,
 			DeathTimer = 20,
@@ -195,20 +195,20 @@ namespace Game
 
 			FoodScenes = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Rabbit.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
-				Sprites.Tiles.Fox.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
-				Sprites.Tiles.RabbitPoop.Idle.Scene.Scale(0.42f),
+				Sprites.Tiles.Rabbit.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
+				Sprites.Tiles.Fox.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
+				Sprites.Tiles.RabbitPoop.Idle.Scene.Scale(AnimTinyScale),
 			},
 			FoodScenesChallenge1 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Squirrel.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
-				Sprites.Tiles.Fox.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
+				Sprites.Tiles.Squirrel.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
+				Sprites.Tiles.Fox.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
 			},
 			FoodScenesChallenge2 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Rabbit.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
+				Sprites.Tiles.Rabbit.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
 				Sprites.Tiles.Hawk.TinyDead,
-				Sprites.Tiles.RabbitPoop.Idle.Scene.Scale(0.42f),
+				Sprites.Tiles.RabbitPoop.Idle.Scene.Scale(AnimTinyScale),
 			},
 
 			EatSound = Sounds.FungusEat,
@@ -323,7 +323,7 @@ namespace Game
 			Role = L._("Carnivore"),
 			FoodwebInfo = L._("Great whites are large, carnivorous fish. They grow to be three times longer than the height of a human! They eat tuna with their razor-sharp teeth."),
 			Scene = Sprites.Tiles.Shark.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.Shark.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Shark.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Shark,
 			GraphColor = Color4.FromRgbHex(0x2F4A56),
 			Animation = Sprites.Tiles.Shark.Anim,
@@ -419,7 +419,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.Lemming.Anim.GetFrameAt(0),
 			SecondaryScene = Sprites.Tiles.Lemming.Burrowed.Scene,
-			SceneTiny = Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneDead = Sprites.Tiles.Lemming.Anim.GetFrameAt(1.0f, AnimationVariants.Death),
 			DeathParticleEffect = ParticleEffects.BurrowedLemmingDeath,
 			EatsTiles = false,
@@ -437,7 +437,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.Lemming.Anim.GetFrameAt(0),
 			SecondaryScene = Sprites.Tiles.Lemming.Burrowed.Scene,
-			SceneTiny = Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneDead = Sprites.Tiles.Lemming.Anim.GetFrameAt(1.0f, AnimationVariants.Death),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Lemming,
 			GraphColor = Color4.FromRgbHex(0x604C41),
@@ -515,7 +515,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.Wolf.Anim.GetFrameAt(0),
 			SceneDead = Sprites.Tiles.Wolf.Anim.GetFrameAt(5, AnimationVariants.Death),
-			SceneTiny = Sprites.Tiles.Wolf.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Wolf.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Wolf,
 			GraphColor = Color4.FromRgbHex(0xAA9299),
 			Animation = Sprites.Tiles.Wolf.Anim,
@@ -528,12 +528,12 @@ namespace Game
 
 			FoodScenes = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 				Sprites.Tiles.Lemming.BurrowedTiny,
 			},
 			FoodScenesChallenge2 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 				Sprites.Tiles.Lemming.BurrowedTiny,
 			},
 
@@ -569,7 +569,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.Wolf.Anim.GetFrameAt(0),
 			SceneDead = Sprites.Tiles.Wolf.Anim.GetFrameAt(5, AnimationVariants.Death),
-			SceneTiny = Sprites.Tiles.Wolf.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Wolf.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Wolf,
 			GraphColor = Color4.FromRgbHex(0xAA9299),
 			Animation = Sprites.Tiles.Wolf.Anim,
@@ -578,12 +578,12 @@ namespace Game
 
 			FoodScenes = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 				Sprites.Tiles.Lemming.BurrowedTiny,
 			},
 			FoodScenesChallenge2 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 				Sprites.Tiles.Lemming.BurrowedTiny,
 			},
 
@@ -626,19 +626,19 @@ namespace Game
 			FoodScenes = new Impeller.Scene[] {
 				Sprites.Tiles.Lemming.TinyDead,
 				Sprites.Tiles.Ox.TinyDead,
-				Sprites.Tiles.Wolf.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
+				Sprites.Tiles.Wolf.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
 			},
 			FoodScenesChallenge1 = new Impeller.Scene[]
 			{
 				Sprites.Tiles.Lemming.TinyDead,
 				Sprites.Tiles.Ox.TinyDead,
-				Sprites.Tiles.ArcticFox.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
+				Sprites.Tiles.ArcticFox.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
 			},
 			FoodScenesChallenge2 = new Impeller.Scene[]
 			{
 				Sprites.Tiles.Lemming.TinyDead,
 				Sprites.Tiles.Caribou.TinyDead,
-				Sprites.Tiles.Wolf.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
+				Sprites.Tiles.Wolf.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
 			},
 
 			EatSound = Sounds.FungusEat,
@@ -751,7 +751,7 @@ namespace Game
 			FoodwebInfo = L._("Capybaras are the biggest rodents in the world. Some weigh as much as your teacher! Like rabbits, they eat plants and their own poop."),
 
 			Scene = Sprites.Tiles.Capybara.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.Capybara.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Capybara.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Capybara,
 			GraphColor = Color4.FromRgbHex(0x80542C),
 			Animation = Sprites.Tiles.Capybara.Anim,
@@ -800,7 +800,7 @@ namespace Game
 			FoodwebInfo = L._("This spotted big cat is a carnivore. It stalks smaller animals and kills them with its powerful bite. It fears no one!"),
 
 			Scene = Sprites.Tiles.Jaguar.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.Jaguar.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Jaguar.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneDead = Sprites.Tiles.Jaguar.Anim.GetFrameAt(5, AnimationVariants.Death),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Jaguar,
 			GraphColor = Color4.FromRgbHex(0xEA962E),
@@ -814,11 +814,11 @@ namespace Game
 			FoodScenes = new Impeller.Scene[]
 			{
 				Sprites.Tiles.Monkey.Tiny,
-				Sprites.Tiles.Capybara.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Capybara.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			},
 			FoodScenesChallenge1 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Tapir.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Tapir.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			},
 			EatSound = Sounds.JaguarEat,
 			DeathTimer = 22,
@@ -842,7 +842,7 @@ namespace Game
 			FoodwebInfo = L._("This spotted big cat is a carnivore. It stalks smaller animals and kills them with its powerful bite. It fears no one!"),
 
 			Scene = Sprites.Tiles.Jaguar.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.Jaguar.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Jaguar.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneDead = Sprites.Tiles.Jaguar.Anim.GetFrameAt(5, AnimationVariants.Death),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Jaguar,
 			GraphColor = Color4.FromRgbHex(0xEA962E),
@@ -856,11 +856,11 @@ namespace Game
 			FoodScenes = new Impeller.Scene[]
 			{
 				Sprites.Tiles.Monkey.Tiny,
-				Sprites.Tiles.Capybara.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Capybara.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			},
 			FoodScenesChallenge1 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Tapir.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Tapir.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			},
 			EatSound = Sounds.JaguarEat,
 			DeathTimer = 22,
@@ -894,7 +894,7 @@ namespace Game
 			FoodwebInfo = L._("These large birds are scavengers. Instead of killing prey, they eat animals that are already dead."),
 
 			Scene = Sprites.Tiles.Vulture.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.Vulture.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Vulture.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Vulture,
 			Animation = Sprites.Tiles.Vulture.Anim,
 			EatsTiles = true,
@@ -905,19 +905,19 @@ namespace Game
 			FoodScenes = new Impeller.Scene[]
 			{
 				Sprites.Tiles.Monkey.TinyDead,
-				Sprites.Tiles.Capybara.Anim.GetFrameAt(1, AnimationVariants.Death).Scale(0.42f),
-				Sprites.Tiles.Jaguar.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
+				Sprites.Tiles.Capybara.Anim.GetFrameAt(1, AnimationVariants.Death).Scale(AnimTinyScale),
+				Sprites.Tiles.Jaguar.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
 			},
 			FoodScenesChallenge1 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Tapir.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
-				Sprites.Tiles.Jaguar.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
+				Sprites.Tiles.Tapir.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
+				Sprites.Tiles.Jaguar.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
 			},
 			FoodScenesChallenge2 = new Impeller.Scene[]
 			{
 				Sprites.Tiles.Monkey.TinyDead,
-				Sprites.Tiles.Capybara.Anim.GetFrameAt(1, AnimationVariants.Death).Scale(0.42f),
-				Sprites.Tiles.Anaconda.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(0.42f),
+				Sprites.Tiles.Capybara.Anim.GetFrameAt(1, AnimationVariants.Death).Scale(AnimTinyScale),
+				Sprites.Tiles.Anaconda.Anim.GetFrameAt(5, AnimationVariants.Death).Scale(AnimTinyScale),
 			},
 
 			EatSound = Sounds.VultureEat,
@@ -973,7 +973,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.ArcticFox.Anim.GetFrameAt(0),
 			SceneDead = Sprites.Tiles.ArcticFox.Anim.GetFrameAt(5, AnimationVariants.Death),
-			SceneTiny = Sprites.Tiles.ArcticFox.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.ArcticFox.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.ArcticFox,
 			GraphColor = Color4.FromRgbHex(0xBB9A97),
 			Animation = Sprites.Tiles.ArcticFox.Anim,
@@ -986,7 +986,7 @@ namespace Game
 
 			FoodScenesChallenge1 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 				Sprites.Tiles.Lemming.BurrowedTiny,
 			},
 			EatSound = Sounds.FoxWolfEat,
@@ -1061,7 +1061,7 @@ namespace Game
 			FoodwebInfo = L._("Tapir are like funny-looking pigs that like to eat fruits. They spend a lot of time in the water and the mud."),
 
 			Scene = Sprites.Tiles.Tapir.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.Tapir.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Tapir.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneDead = Sprites.Tiles.Tapir.Anim.GetFrameAt(1, AnimationVariants.Death),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Tapir,
 			GraphColor = Color4.FromRgbHex(0x666667),
@@ -1135,7 +1135,7 @@ namespace Game
 
 			FoodScenesChallenge2 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Rabbit.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Rabbit.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			},
 			EatSound = Sounds.HawkEat,
 			DeathTimer = 25,
@@ -1171,7 +1171,7 @@ namespace Game
 			FoodwebInfo = L._("This huge snake strangles animals like capybaras and eats them whole! It spends days digesting a big meal. The females lay eggs to reproduce."),
 
 			Scene = Sprites.Tiles.Anaconda.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.Anaconda.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Anaconda.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Anaconda,
 			Animation = Sprites.Tiles.Anaconda.Anim,
 			EatsTiles = true,
@@ -1183,7 +1183,7 @@ namespace Game
 			FoodScenesChallenge2 = new Impeller.Scene[]
 			{
 				Sprites.Tiles.Monkey.Tiny,
-				Sprites.Tiles.Capybara.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Capybara.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			},
 			EatSound = Sounds.AnacondaEatMonkeys,
 			DeathTimer = 20,
@@ -1207,7 +1207,7 @@ namespace Game
 			Role = L._("Carnivore"),
 			FoodwebInfo = L._("Sperm whales are the largest-toothed predators. They eat lots of squid. They make the loudest sound of any animal- louder than a gunshot!"),
 			Scene = Sprites.Tiles.SpermWhale.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.SpermWhale.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.SpermWhale.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.SpermWhale,
 			Animation = Sprites.Tiles.SpermWhale.Anim,
 			GraphColor = Color4.FromRgbHex(0x9F9E9B),
@@ -1322,7 +1322,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.Squirrel.Anim.GetFrameAt(0),
 			SceneDead = Sprites.Tiles.Squirrel.Anim.GetFrameAt(5, AnimationVariants.Death),
-			SceneTiny = Sprites.Tiles.Squirrel.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Squirrel.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Squirrel,
 			GraphColor = Color4.FromRgbHex(0x5A2F16),
 			Animation = Sprites.Tiles.Squirrel.Anim,
@@ -1365,7 +1365,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.Lemming.Anim.GetFrameAt(0),
 			SecondaryScene = Sprites.Tiles.Lemming.Burrowed.Scene,
-			SceneTiny = Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneDead = Sprites.Tiles.Lemming.Anim.GetFrameAt(1.0f, AnimationVariants.Death),
 			DeathParticleEffect = ParticleEffects.BurrowedLemmingDeath,
 			EatsTiles = false,
@@ -1384,7 +1384,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.Lemming.Anim.GetFrameAt(0),
 			SecondaryScene = Sprites.Tiles.Lemming.Burrowed.Scene,
-			SceneTiny = Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Lemming.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneDead = Sprites.Tiles.Lemming.Anim.GetFrameAt(1.0f, AnimationVariants.Death),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Lemming,
 			GraphColor = Color4.FromRgbHex(0x604C41),
@@ -1491,7 +1491,7 @@ namespace Game
 			FoodwebInfo = L._("The springbok is an herbivore. It eats grasses, leaves, and other small plants. Springboks live in herds and they are some of the largest herds in the animal world."),
 
 			Scene = Sprites.Tiles.Springbok.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneDead = Sprites.Tiles.Springbok.Anim.GetFrameAt(1, AnimationVariants.Death),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Springbok,
 			GraphColor = Color4.FromRgbHex(0xBD7121),
@@ -1631,7 +1631,7 @@ namespace Game
 
 			FoodScenes = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 				Sprites.Tiles.Zebra.TinyDead,
 				Sprites.Tiles.Lion.TinyDead,
 			},
@@ -1713,7 +1713,7 @@ namespace Game
 
 			FoodScenesChallenge1 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 				Sprites.Tiles.Wildebeest.TinyDead,
 				Sprites.Tiles.Hyena.TinyDead,
 			},
@@ -1764,7 +1764,7 @@ namespace Game
 
 			FoodScenesChallenge2 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 				Sprites.Tiles.Hyena.TinyDead,
 				Sprites.Tiles.Cheetah.TinyDead,
 			},
@@ -1805,7 +1805,7 @@ namespace Game
 
 			FoodScenesChallenge2 = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Springbok.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			},
 			EatSound = Sounds.FoxWolfEat,
 			DeathTimer = 25,
@@ -1913,7 +1913,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.Jerboa.Anim.GetFrameAt(0),
 			SceneDead = Sprites.Tiles.Jerboa.Anim.GetFrameAt(5, AnimationVariants.Death),
-			SceneTiny = Sprites.Tiles.Jerboa.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.Jerboa.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.Jerboa,
 			GraphColor = Color4.FromRgbHex(0xD69F6B),
 			Animation = Sprites.Tiles.Jerboa.Anim,
@@ -1991,7 +1991,7 @@ namespace Game
 
 			Scene = Sprites.Tiles.FennecFox.Anim.GetFrameAt(0),
 			SceneDead = Sprites.Tiles.FennecFox.Anim.GetFrameAt(5, AnimationVariants.Death),
-			SceneTiny = Sprites.Tiles.FennecFox.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.FennecFox.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.FennecFox,
 			GraphColor = Color4.FromRgbHex(0xBC9A80),
 			Animation = Sprites.Tiles.FennecFox.Anim,
@@ -2004,7 +2004,7 @@ namespace Game
 
 			FoodScenes = new Impeller.Scene[]
 			{
-				Sprites.Tiles.Jerboa.Anim.GetFrameAt(0).Scale(0.42f),
+				Sprites.Tiles.Jerboa.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			},
 			EatSound = Sounds.FoxWolfEat,
 			DeathTimer = 30,
@@ -2068,7 +2068,7 @@ namespace Game
 			FoodwebInfo = L._("Monitor lizards are carnivores. Their diet is based on eggs, fish, reptiles, birds and small mammals. Some species occasionally consume fruit. They are found in Africa and all across Asia."),
 
 			Scene = Sprites.Tiles.MonitorLizard.Anim.GetFrameAt(0),
-			SceneTiny = Sprites.Tiles.MonitorLizard.Anim.GetFrameAt(0).Scale(0.42f),
+			SceneTiny = Sprites.Tiles.MonitorLizard.Anim.GetFrameAt(0).Scale(AnimTinyScale),
 			SceneFoodweb = Sprites.UI.Graph.Icons.MonitorLizard,
 			Animation = Sprites.Tiles.MonitorLizard.Anim,
 			EatsTiles = true,

@@ -6,8 +6,7 @@ namespace Game
     public static partial class PuzzleTileTypes
     {
         /// <summary>
-        /// Compile-time constant, so uses elsewhere in this partial class take 0.42 directly;
-        /// changing it means rebuilding them.
+        /// The scale at which an Anim frame stands in for a tile's tiny scene.
         /// </summary>
         const float AnimTinyScale = 0.42f;
 
