@@ -2,7 +2,7 @@ using Game;
 using Xunit;
 
 /// <summary>
-/// Jobs 2, 3, 4 and 15: the ecosystem menu (carousel, language, back key) and progress kept across a
+/// The ecosystem menu (carousel, language, back key) and progress kept across a
 /// restart. Landscape 1280x752 (Tegra3): the layout is the screen. On the ecosystem menu the centred
 /// card sits at (640, 426) and the side cards at (300, 426) and (980, 426); the language button's
 /// 112x70 box has its top right at (1260, 20). On the level select the cards sit 72 lower: the

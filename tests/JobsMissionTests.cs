@@ -6,7 +6,7 @@ using Impeller;
 using Xunit;
 
 /// <summary>
-/// Jobs 5, 6, 11 and 12: choosing a mission, its fact card, leaving it, and winning it.
+/// Choosing a mission, its fact card, leaving it, and winning it.
 /// Coordinates are screen pixels (the logical layout equals the screen on both screens used):
 /// 1280x752 is the Tegra3 layout, which has no on-screen back or exit buttons; 1280x960 is the
 /// iPad3 layout, which has them.

@@ -7,7 +7,7 @@ using Impeller;
 using Xunit;
 
 /// <summary>
-/// Jobs 7, 8, 9, 10 and 13: a match, an ability, the tutorials, a board with no moves left, and
+/// A match, an ability, the tutorials, a board with no moves left, and
 /// losing a mission, played on the running game through the host's commands.
 /// Coordinates are screen pixels of the 1280x752 (Tegra3) layout, which equals the logical one:
 /// the ecosystem card is centred at (640, 376); on level select the centred mission card is at

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 14, 16 and 17: the graph and food-web screen, the portrait layouts and the orientation
+/// The graph and food-web screen, the portrait layouts and the orientation
 /// controller, and the debug build's console and cheat keys.
 /// </summary>
 [Collection("Engine")]

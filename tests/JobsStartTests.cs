@@ -2,7 +2,7 @@ using Game;
 using Xunit;
 
 /// <summary>
-/// Job 1: the start, from the hooks through the splash to the ecosystem menu.
+/// The start, from the hooks through the splash to the ecosystem menu.
 /// </summary>
 [Collection("Engine")]
 public class JobsStartTests

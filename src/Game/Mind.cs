@@ -372,10 +372,9 @@ namespace Game
 			{
 				try
 				{
-					string data = string.Empty;
 					// Any read or parse failure is swallowed and the previous in-memory state is
 					// kept.
-					data = File.ReadAllText(SavePath);
+					string data = File.ReadAllText(SavePath);
 					DeserializeInPlaceCallback(data);
 				}
 				catch(Exception)
@@ -508,7 +507,7 @@ namespace Game
 				touchPosition = e.Position;
 				// Rotation is resynchronised to the nearest slot when a drag begins, so
 				// OnTouchMotion measures movement from there.
-				rotation = (int)System.Math.Round((double)offset);
+				rotation = (int)System.Math.Round(offset);
 				dontSnap = false;
 			}
 		}
